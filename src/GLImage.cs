@@ -1,0 +1,368 @@
+using System;
+using System.Runtime.CompilerServices;
+using selnovio.opengl;
+using java.awt.image;
+using java.io;
+using java.lang;
+using java.net;
+using java.util;
+using java.awt;
+
+public partial class GLImage : java.lang.Object, ImageConsumer, ImageProducer
+{
+    [com.ms.vjsharp.cor.JavaFlags(24)]
+    public const bool DEBUG = false;
+
+    [com.ms.vjsharp.cor.JavaFlags(0)]
+    public int imgw;
+
+    [com.ms.vjsharp.cor.JavaFlags(0)]
+    public int imgh;
+
+    [com.ms.vjsharp.cor.JavaFlags(0)]
+    public bool completed;
+
+    [com.ms.vjsharp.cor.JavaFlags(0)]
+    public bool error;
+
+    [com.ms.vjsharp.cor.JavaFlags(0)]
+    public int[] pixels24;
+
+    [com.ms.vjsharp.cor.JavaFlags(0)]
+    public ImageConsumer theConsumer;
+
+    /// <summary>
+    /// Allocates the pixel buffer from the size given earlier by setDimensions, so a producer must
+    /// call setDimensions before setHints.
+    /// </summary>
+    public virtual void setHints(int hints)
+    {
+        GLImage gLImage = this;
+        int num = this.imgw * this.imgh;
+        if (num < 0)
+        {
+            throw new NegativeArraySizeException();
+        }
+
+        gLImage.pixels24 = new int[num];
+    }
+
+    public virtual int getFormat()
+    {
+        // Reports RGBA, matching the byte order getData writes.
+        return 6408;
+    }
+
+    /// <summary>
+    /// Expands each packed ARGB int into four bytes R, G, B, A. Example: 0x80FF2010 becomes 0xFF,
+    /// 0x20, 0x10, 0x80.
+    /// </summary>
+    public virtual sbyte[] getData()
+    {
+        int num = this.pixels24.Length * 4;
+        if (num < 0)
+        {
+            throw new NegativeArraySizeException();
+        }
+
+        sbyte[] array = new sbyte[num];
+        int num2 = 0;
+        for (int i = 0; i < this.pixels24.Length; i++)
+        {
+            int num3 = this.pixels24[i];
+            array[num2++] = (sbyte)(num3 >> 16 & 255);
+            array[num2++] = (sbyte)(num3 >> 8 & 255);
+            array[num2++] = (sbyte)(num3 & 255);
+            array[num2++] = (sbyte)((int)((uint)num3 >> 24) & 255);
+        }
+
+        return array;
+    }
+
+    public virtual void requestTopDownLeftRightResend(ImageConsumer consumer)
+    {
+    }
+
+    /// <summary>
+    /// Uploads level 0, then one halved level per step for levels 1 to 10 while width shifted right
+    /// stays above zero. Example: width 256 stops after level 8 with width 1.
+    /// </summary>
+    public virtual void build2DMipmap(GL gl, GLImage image)
+    {
+        GL.glTexImage2D(3553, 0, 4, image.getWidth(), image.getHeight(), 0, image.getFormat(), 5121, image.getData());
+        int num = 1;
+        do
+        {
+            if (image.getWidth() >> num > 0)
+            {
+                GLImage gLImage = image.createMipmap(num);
+                GL.glTexImage2D(3553, num, 4, gLImage.getWidth(), gLImage.getHeight(), 0, gLImage.getFormat(), 5121, gLImage.getData());
+            }
+
+            num++;
+        }
+        while (num < 11);
+    }
+
+    /// <summary>
+    /// Copies one rectangle into the full-width buffer; the destination row step is imgw and the
+    /// source row step is scanSize, which can differ.
+    /// </summary>
+    public virtual void setPixels(int x, int y, int width, int height, ColorModel model, int[] pixels, int offset, int scanSize)
+    {
+        int num = y * this.imgw + x;
+        for (int i = 0; i < height; i++)
+        {
+            for (int j = 0; j < width; j++)
+            {
+                this.pixels24[num + j] = model.getRGB(pixels[offset + j]);
+            }
+
+            offset += scanSize;
+            num += this.imgw;
+        }
+    }
+
+    /// <summary>
+    /// Acting as a producer, this object keeps only one consumer; a new consumer replaces the old
+    /// one and gets a full image at once.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    public virtual void addConsumer(ImageConsumer consumer)
+    {
+        this.theConsumer = consumer;
+        this.produce();
+    }
+
+    public virtual int getWidth()
+    {
+        return this.imgw;
+    }
+
+    /// <summary>
+    /// Sends the whole buffer in one pass, with hints and a single-frame completion status, to
+    /// whichever consumer is registered.
+    /// </summary>
+    private void produce()
+    {
+        if (this.theConsumer == null)
+        {
+            return;
+        }
+        Toolkit.getDefaultToolkit().getColorModel();
+        ColorModel rGBdefault = ColorModel.getRGBdefault();
+        this.theConsumer.setDimensions(this.imgw, this.imgh);
+        this.theConsumer.setColorModel(rGBdefault);
+        this.theConsumer.setHints(30);
+        this.theConsumer.setPixels(0, 0, this.imgw, this.imgh, ColorModel.getRGBdefault(), this.pixels24, 0, this.imgw);
+        this.theConsumer.imageComplete(3);
+    }
+
+    public virtual string toString()
+    {
+        StringBuffer stringBuffer = new StringBuffer();
+        return stringBuffer.append("GLImage(").append(this.imgw).append(",").append(this.imgh).append(",").append(this.completed).append(")").toString();
+    }
+
+    public GLImage(int width, int height)
+    {
+        this.completed = false;
+        this.imgw = width;
+        this.imgh = height;
+        GLImage gLImage = this;
+        int num = width * height;
+        if (width * height < 0)
+        {
+            throw new NegativeArraySizeException();
+        }
+
+        gLImage.pixels24 = new int[num];
+    }
+
+    /// <summary>
+    /// A read failure is only printed; the image then stays at zero size and never completes, so
+    /// waitForImage may block.
+    /// </summary>
+    public GLImage(string fileName)
+    {
+        this.completed = false;
+        try
+        {
+            FileInputStream fis = new FileInputStream(fileName);
+            sbyte[] imagedata = this.fetch(fis);
+            fis.close();
+            Toolkit defaultToolkit = Toolkit.getDefaultToolkit();
+            Image image = defaultToolkit.createImage(imagedata);
+            this.startLoadImage(image);
+        }
+        catch (IOException e)
+        {
+            e.printStackTrace();
+        }
+    }
+
+    public GLImage(URL url)
+    {
+        this.completed = false;
+        Toolkit defaultToolkit = Toolkit.getDefaultToolkit();
+        Image image = defaultToolkit.getImage(url);
+        this.startLoadImage(image);
+    }
+
+    public GLImage(Image image)
+    {
+        this.completed = false;
+        this.startLoadImage(image);
+    }
+
+    public virtual void bind(GL gl, int texture)
+    {
+        this.bind(gl, texture, false);
+    }
+
+    /// <summary>
+    /// Waits until loading has finished, then uploads level 0 with linear filtering; repeat picks
+    /// wrapping, otherwise the default clamp mode.
+    /// </summary>
+    public virtual void bind(GL gl, int texture, bool repeat)
+    {
+        this.waitForImage();
+        GL.glBindTexture(3553, texture);
+        GL.glTexParameteri(3553, 10241, 9729);
+        GL.glTexParameteri(3553, 10240, 9729);
+        GL.glTexImage2D(3553, 0, 4, this.getWidth(), this.getHeight(), 0, this.getFormat(), 5121, this.getData());
+        if (repeat)
+        {
+            GL.glTexParameteri(3553, 10242, 10497);
+            GL.glTexParameteri(3553, 10243, 10497);
+            return;
+        }
+        GL.glTexParameteri(3553, 10242, 10496);
+        GL.glTexParameteri(3553, 10243, 10496);
+    }
+
+    /// <summary>
+    /// Builds a version of this image scaled down by 2 to the power of level with area averaging,
+    /// using this object as the pixel source.
+    /// </summary>
+    public virtual GLImage createMipmap(int level)
+    {
+        AreaAveragingScaleFilter imageFilter = new AreaAveragingScaleFilter(this.imgw >> level, this.imgh >> level);
+        Toolkit defaultToolkit = Toolkit.getDefaultToolkit();
+        Toolkit toolkit = defaultToolkit;
+        FilteredImageSource imageProducer = new FilteredImageSource(this, imageFilter);
+        Image image = toolkit.createImage(imageProducer);
+        GLImage gLImage = new GLImage(image);
+        return gLImage;
+    }
+
+    public virtual void loadImage(Image image)
+    {
+        this.startLoadImage(image);
+        this.waitForImage();
+    }
+
+    /// <summary>
+    /// Starts production with this object as the consumer, then waits, so every constructor except
+    /// the size one blocks until the image arrives.
+    /// </summary>
+    public virtual void startLoadImage(Image image)
+    {
+        ImageProducer imageProducer = image.getSource();
+        if (imageProducer == null)
+        {
+            return;
+        }
+        imageProducer.startProduction(this);
+        this.waitForImage();
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    public virtual bool isConsumer(ImageConsumer consumer)
+    {
+        return consumer == this.theConsumer;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    public virtual void removeConsumer(ImageConsumer consumer)
+    {
+        if (this.theConsumer == consumer)
+        {
+            this.theConsumer = null;
+        }
+    }
+
+    public virtual void setDimensions(int width, int height)
+    {
+        this.imgw = width;
+        this.imgh = height;
+    }
+
+    public virtual void setProperties(Hashtable properties)
+    {
+    }
+
+    public virtual void startProduction(ImageConsumer consumer)
+    {
+        this.addConsumer(consumer);
+    }
+
+    public virtual int getHeight()
+    {
+        return this.imgh;
+    }
+
+    public virtual bool ok()
+    {
+        return !this.error;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    public virtual void imageComplete(int status)
+    {
+        if (!this.completed)
+        {
+            if (status == 1 || status == 4)
+            {
+                this.error = true;
+            }
+            this.completed = true;
+            this.notify();
+        }
+    }
+
+    public virtual bool isReady()
+    {
+        return this.completed;
+    }
+
+    public virtual void setColorModel(ColorModel model)
+    {
+    }
+
+    public static void getTexture(GL gl, int texture, string fileName)
+    {
+        GLImage.getTexture(gl, texture, fileName, false);
+    }
+
+    /// <summary>
+    /// Same upload and wrap settings as bind, but for a new image loaded from a file.
+    /// </summary>
+    public static void getTexture(GL gl, int texture, string fileName, bool repeat)
+    {
+        GLImage gLImage = new GLImage(fileName);
+        gLImage.waitForImage();
+        GL.glBindTexture(3553, texture);
+        GL.glTexParameteri(3553, 10241, 9729);
+        GL.glTexParameteri(3553, 10240, 9729);
+        GL.glTexImage2D(3553, 0, 4, gLImage.getWidth(), gLImage.getHeight(), 0, gLImage.getFormat(), 5121, gLImage.getData());
+        if (repeat)
+        {
+            GL.glTexParameteri(3553, 10242, 10497);
+            GL.glTexParameteri(3553, 10243, 10497);
+            return;
+        }
+        GL.glTexParameteri(3553, 10242, 10496);
+        GL.glTexParameteri(3553, 10243, 10496);
+    }
+}

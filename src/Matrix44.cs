@@ -1,0 +1,213 @@
+using System;
+using java.lang;
+using selnovio.opengl;
+
+/// <summary>
+/// A 4x4 float matrix stored column by column in OpenGL order; the name M(row)(column) gives its
+/// index, e.g. M12 is row 1 column 2 at index 1.
+/// </summary>
+public class Matrix44 : java.lang.Object
+{
+    [com.ms.vjsharp.cor.JavaFlags(0)]
+    public float[] m;
+
+    [com.ms.vjsharp.cor.JavaFlags(24)]
+    public const int M11 = 0;
+
+    [com.ms.vjsharp.cor.JavaFlags(24)]
+    public const int M21 = 4;
+
+    [com.ms.vjsharp.cor.JavaFlags(24)]
+    public const int M31 = 8;
+
+    [com.ms.vjsharp.cor.JavaFlags(24)]
+    public const int M41 = 12;
+
+    [com.ms.vjsharp.cor.JavaFlags(24)]
+    public const int M12 = 1;
+
+    [com.ms.vjsharp.cor.JavaFlags(24)]
+    public const int M22 = 5;
+
+    [com.ms.vjsharp.cor.JavaFlags(24)]
+    public const int M32 = 9;
+
+    [com.ms.vjsharp.cor.JavaFlags(24)]
+    public const int M42 = 13;
+
+    [com.ms.vjsharp.cor.JavaFlags(24)]
+    public const int M13 = 2;
+
+    [com.ms.vjsharp.cor.JavaFlags(24)]
+    public const int M23 = 6;
+
+    [com.ms.vjsharp.cor.JavaFlags(24)]
+    public const int M33 = 10;
+
+    [com.ms.vjsharp.cor.JavaFlags(24)]
+    public const int M43 = 14;
+
+    [com.ms.vjsharp.cor.JavaFlags(24)]
+    public const int M14 = 3;
+
+    [com.ms.vjsharp.cor.JavaFlags(24)]
+    public const int M24 = 7;
+
+    [com.ms.vjsharp.cor.JavaFlags(24)]
+    public const int M34 = 11;
+
+    [com.ms.vjsharp.cor.JavaFlags(24)]
+    public const int M44 = 15;
+
+    /// <summary>
+    /// Resets only the upper-left 3x3 rotation part; the translation in M14, M24 and M34 and the
+    /// bottom row stay as they were.
+    /// </summary>
+    [com.ms.vjsharp.cor.JavaFlags(0)]
+    public virtual void setIdentityRotation()
+    {
+        this.m[M11] = this.m[M22] = this.m[M33] = 1f;
+        this.m[M12] = this.m[M13] = 0f;
+        this.m[M21] = this.m[M23] = 0f;
+        this.m[M31] = this.m[M32] = 0f;
+    }
+
+    [com.ms.vjsharp.cor.JavaFlags(0)]
+    public virtual void get(GL gl, int name)
+    {
+        GL.glGetFloatv(name, this.m);
+    }
+
+    public Matrix44()
+    {
+        Matrix44 matrix = this;
+        int num = 16;
+        matrix.m = new float[num];
+        this.setIdentity();
+    }
+
+    public Matrix44(GL gl, int name)
+    {
+        Matrix44 matrix = this;
+        int num = 16;
+        matrix.m = new float[num];
+        this.get(gl, name);
+    }
+
+    /// <summary>
+    /// Starts from identity, then overwrites all sixteen values with the current projection matrix
+    /// read from GL.
+    /// </summary>
+    public static Matrix44 getProjMatrix(GL gl)
+    {
+        Matrix44 matrix = new Matrix44();
+        Matrix44 matrix2 = matrix;
+        matrix2.get(gl, 2983);
+        return matrix2;
+    }
+
+    [com.ms.vjsharp.cor.JavaFlags(0)]
+    public virtual void @load(GL gl)
+    {
+        GL.glLoadMatrixf(this.m);
+    }
+
+    /// <summary>
+    /// Rotates columns 0 to 2 about Y by angle in radians, acting on rows 1 and 3 only; the
+    /// translation column and row 2 stay unchanged.
+    /// </summary>
+    public virtual void ryO(float angle)
+    {
+        // Sine and cosine are worked out once and shared by the three column updates.
+        float num = (float)java.lang.Math.sin(angle);
+        float num2 = (float)java.lang.Math.cos(angle);
+        // Both new values come from the old pair before either is written, so the order of the two
+        // stores does not change the result.
+        float num3 = this.m[0] * num2 + num * this.m[2];
+        float num4 = this.m[2] * num2 - num * this.m[0];
+        this.m[0] = num3;
+        this.m[2] = num4;
+        num3 = this.m[4] * num2 + num * this.m[6];
+        num4 = this.m[6] * num2 - num * this.m[4];
+        this.m[4] = num3;
+        this.m[6] = num4;
+        num3 = this.m[8] * num2 + num * this.m[10];
+        num4 = this.m[10] * num2 - num * this.m[8];
+        this.m[8] = num3;
+        this.m[10] = num4;
+    }
+
+    public static Matrix44 getTextureMatrix(GL gl)
+    {
+        Matrix44 matrix = new Matrix44();
+        Matrix44 matrix2 = matrix;
+        matrix2.get(gl, 2984);
+        return matrix2;
+    }
+
+    [com.ms.vjsharp.cor.JavaFlags(0)]
+    public virtual void mult(GL gl)
+    {
+        GL.glMultMatrixf(this.m);
+    }
+
+    public static Matrix44 getModelMatrix(GL gl)
+    {
+        Matrix44 matrix = new Matrix44();
+        Matrix44 matrix2 = matrix;
+        matrix2.get(gl, 2982);
+        return matrix2;
+    }
+
+    /// <summary>
+    /// Z rotation of the same columns, acting on rows 1 and 2.
+    /// </summary>
+    public virtual void rzO(float angle)
+    {
+        float num = (float)java.lang.Math.sin(angle);
+        float num2 = (float)java.lang.Math.cos(angle);
+        float num3 = this.m[0] * num2 - num * this.m[1];
+        float num4 = this.m[1] * num2 + num * this.m[0];
+        this.m[0] = num3;
+        this.m[1] = num4;
+        num3 = this.m[4] * num2 - num * this.m[5];
+        num4 = this.m[5] * num2 + num * this.m[4];
+        this.m[4] = num3;
+        this.m[5] = num4;
+        num3 = this.m[8] * num2 - num * this.m[9];
+        num4 = this.m[9] * num2 + num * this.m[8];
+        this.m[8] = num3;
+        this.m[9] = num4;
+    }
+
+    [com.ms.vjsharp.cor.JavaFlags(0)]
+    public virtual void setIdentity()
+    {
+        this.m[M11] = this.m[M22] = this.m[M33] = this.m[M44] = 1f;
+        this.m[M12] = this.m[M13] = this.m[M14] = 0f;
+        this.m[M21] = this.m[M23] = this.m[M24] = 0f;
+        this.m[M31] = this.m[M32] = this.m[M34] = 0f;
+        this.m[M41] = this.m[M42] = this.m[M43] = 0f;
+    }
+
+    /// <summary>
+    /// X rotation of the same columns, acting on rows 2 and 3.
+    /// </summary>
+    public virtual void rxO(float angle)
+    {
+        float num = (float)java.lang.Math.sin(angle);
+        float num2 = (float)java.lang.Math.cos(angle);
+        float num3 = this.m[1] * num2 - num * this.m[2];
+        float num4 = this.m[2] * num2 + num * this.m[1];
+        this.m[1] = num3;
+        this.m[2] = num4;
+        num3 = this.m[5] * num2 - num * this.m[6];
+        num4 = this.m[6] * num2 + num * this.m[5];
+        this.m[5] = num3;
+        this.m[6] = num4;
+        num3 = this.m[9] * num2 - num * this.m[10];
+        num4 = this.m[10] * num2 + num * this.m[9];
+        this.m[9] = num3;
+        this.m[10] = num4;
+    }
+}

@@ -1,0 +1,126 @@
+using System;
+using System.Runtime.InteropServices;
+using java.io;
+using java.lang;
+
+
+namespace selnovio
+{
+    /// <summary>
+    /// Streams a compressed audio source into the native decoder on its own thread; play only works
+    /// on the static player instance.
+    /// </summary>
+    public class MP3Player : java.lang.Object, java.lang.Runnable
+    {
+        [com.ms.vjsharp.cor.JavaFlags(26)]
+        private static MP3Player player;
+
+        private Thread thread;
+
+        [com.ms.vjsharp.cor.JavaFlags(0)]
+        public java.io.InputStream @is;
+
+        [com.ms.vjsharp.cor.JavaFlags(0)]
+        public sbyte[] mp3buffer;
+
+        [com.ms.vjsharp.cor.JavaFlags(0)]
+        public long t0;
+
+        [DllImport("muhmump3", EntryPoint = "close", CharSet = CharSet.Ansi)]
+        [com.ms.vjsharp.cor.JavaFlags(265)]
+        public static extern int close();
+
+        [DllImport("muhmump3", EntryPoint = "getFrame", CharSet = CharSet.Ansi)]
+        [com.ms.vjsharp.cor.JavaFlags(265)]
+        public static extern int getFrame();
+
+        [DllImport("muhmump3", EntryPoint = "finalize", CharSet = CharSet.Ansi)]
+        [com.ms.vjsharp.cor.JavaFlags(266)]
+        private static extern int finalizeLib();
+
+        [DllImport("muhmump3", EntryPoint = "play", CharSet = CharSet.Ansi)]
+        [com.ms.vjsharp.cor.JavaFlags(265)]
+        public static extern int playLib();
+
+        [DllImport("muhmump3", EntryPoint = "init", CharSet = CharSet.Ansi)]
+        [com.ms.vjsharp.cor.JavaFlags(266)]
+        private static extern int init();
+
+        [DllImport("muhmump3", EntryPoint = "feed", CharSet = CharSet.Ansi)]
+        [com.ms.vjsharp.cor.JavaFlags(265)]
+        public static extern int feed([In] [Out] sbyte[] buffer, int length);
+
+        /// <summary>
+        /// Sets up the native library and asks for finalizers on exit, so finalize can release the
+        /// library when the process ends.
+        /// </summary>
+        [com.ms.vjsharp.cor.JavaFlags(4)]
+        public MP3Player()
+        {
+            MP3Player.init();
+            java.lang.System.runFinalizersOnExit(true);
+            MP3Player mp3Player = this;
+            Thread thread = new Thread(this);
+            mp3Player.thread = thread;
+        }
+
+        /// <summary>
+        /// Takes the static player field as set; if it is null, this call throws. The thread can
+        /// only be started once, so a second call fails.
+        /// </summary>
+        public static int play(InputStream stream)
+        {
+            MP3Player mp3Player = player;
+            int num = 16384;
+            mp3Player.mp3buffer = new sbyte[num];
+            player.@is = stream;
+            player.thread.start();
+            return 0;
+        }
+
+        public override void finalize()
+        {
+            java.lang.System.@out.println("final");
+            MP3Player.finalizeLib();
+        }
+
+        /// <summary>
+        /// Reads up to 16384 bytes at a time and feeds them to the decoder, then calls play
+        /// repeatedly until it returns something other than 0 or -600.
+        /// </summary>
+        public virtual void run()
+        {
+            this.thread.setPriority(10);
+            this.t0 = java.lang.System.currentTimeMillis();
+            try
+            {
+                while (this.thread != null)
+                {
+                    int num = 0;
+                    int num2 = this.@is.read(this.mp3buffer);
+                    // End of input leaves the loop and closes the decoder; an IOException skips
+                    // the close.
+                    if (num2 == -1)
+                    {
+                        break;
+                    }
+
+                    MP3Player.feed(this.mp3buffer, num2);
+                    do
+                    {
+                        num = MP3Player.playLib();
+                        Thread.@yield();
+                    }
+                    while (num == 0 || num == -600);
+                }
+                java.lang.System.err.println("end of stream");
+                MP3Player.close();
+                return;
+            }
+            catch (IOException e)
+            {
+                e.printStackTrace();
+            }
+        }
+    }
+}
