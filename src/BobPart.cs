@@ -1,5 +1,6 @@
 using System;
 using selnovio.opengl;
+using selsatra.dozen;
 
 public class BobPart:DozenPart {
 	public const int TEX_FLABA=300;

@@ -1,5 +1,6 @@
 using System;
 using selnovio.opengl;
+using selsatra.dozen;
 
 public class CubePart:DozenPart{
 	public const int TEX_YELLOW = 300;

@@ -2,8 +2,8 @@ using System;
 using java.util;
 
 /// <summary>
-/// Base for one timed scene; every hook is an empty default, and render returning false means the
-/// demo keeps running.
+/// Base for one timed scene; every hook is an empty default, and render returning true means the
+/// demo keeps running, false that it ends.
 /// </summary>
 public abstract class DemoPart : java.lang.Object
 {

@@ -3,6 +3,10 @@ using System.Runtime.CompilerServices;
 using selnovio.util;
 using java.util;
 using java.lang;
+using java.io;
+using dozen;
+using selnovio;
+using selnovio.opengl;
 
 public class DemoPartManager : java.lang.Object
 {
@@ -84,8 +88,68 @@ public class DemoPartManager : java.lang.Object
         this.resetTimer();
     }
 
+    public static void Main(string[] args)
+    {
+        DemoPartManager.main(args);
+    }
+
+    /// <summary>
+    /// The start: a 640 x 480 GLUT window, the properties table with GL, GLU and GLUT, every part
+    /// inited, the music started, then one frame per redisplay until demoRunner returns false.
+    /// </summary>
     public static void main(string[] args)
     {
+        GLUT.glutInit((java.lang.String[])null);
+        GLUT.glutInitDisplayMode(GLUTConstants.GLUT_DOUBLE | GLUTConstants.GLUT_RGBA | GLUTConstants.GLUT_DEPTH);
+        GLUT.glutInitWindowSize(640, 480);
+        GLUT.glutCreateWindow("demo");
+        GL gl = OpenGL.createGLContext();
+        Hashtable properties = new Hashtable();
+        properties.put("gl", gl);
+        properties.put("glu", OpenGL.createGLU(gl));
+        properties.put("glut", OpenGL.createGLUT(gl));
+        DemoPartManager demoPartManager = new DemoPartManager();
+        demoPartManager.init(properties);
+        new MP3Player();
+        MP3Player.play(new FileInputStream("music.mp3"));
+        demoPartManager.prepare(properties);
+        DisplayCallback display = new DisplayCallback(demoPartManager);
+        IdleCallback idle = new IdleCallback();
+        GLUT.glutDisplayFunc(display);
+        GLUT.glutIdleFunc(idle);
+        GLUT.glutMainLoop();
+        GC.KeepAlive(display);
+        GC.KeepAlive(idle);
+    }
+
+    /// <summary>
+    /// Runs one frame and shows it; ends the process when the demo is over.
+    /// </summary>
+    private class DisplayCallback : selnovio.opengl.Callback
+    {
+        private DemoPartManager demoPartManager;
+
+        public DisplayCallback(DemoPartManager demoPartManager)
+        {
+            this.demoPartManager = demoPartManager;
+        }
+
+        public override void callback()
+        {
+            if (!this.demoPartManager.demoRunner())
+            {
+                System.Environment.Exit(0);
+            }
+            GLUT.glutSwapBuffers();
+        }
+    }
+
+    private class IdleCallback : selnovio.opengl.Callback
+    {
+        public override void callback()
+        {
+            GLUT.glutPostRedisplay();
+        }
     }
 
     /// <summary>
@@ -146,7 +210,7 @@ public class DemoPartManager : java.lang.Object
         int num4 = 0;
         if (this.current != null)
         {
-            // The part's render result becomes the return value; true is the signal to stop.
+            // The part's render result becomes the return value; false is the signal to stop.
             num4 = this.current.render((num - this.currentStart) * 0.001f) ? 1 : 0;
         }
 

@@ -1,5 +1,5 @@
 using System;
-using velnedex.gl;
+using selsatra.gl;
 using selnovio.opengl;
 using System.Runtime.InteropServices;
 namespace dozen

@@ -1,6 +1,6 @@
 using System.Threading;
 using selnovio.opengl;
-using velnedex.gl;
+using selsatra.gl;
 
 namespace dozen
 {

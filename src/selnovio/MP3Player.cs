@@ -7,8 +7,8 @@ using java.lang;
 namespace selnovio
 {
     /// <summary>
-    /// Streams a compressed audio source into the native decoder on its own thread; play only works
-    /// on the static player instance.
+    /// Streams a compressed audio source into the native decoder on its own thread; play works on
+    /// the static player instance, the one constructed last.
     /// </summary>
     public class MP3Player : java.lang.Object, java.lang.Runnable
     {
@@ -58,6 +58,7 @@ namespace selnovio
         public MP3Player()
         {
             MP3Player.init();
+            MP3Player.player = this;
             java.lang.System.runFinalizersOnExit(true);
             MP3Player mp3Player = this;
             Thread thread = new Thread(this);
@@ -65,8 +66,8 @@ namespace selnovio
         }
 
         /// <summary>
-        /// Takes the static player field as set; if it is null, this call throws. The thread can
-        /// only be started once, so a second call fails.
+        /// Plays on the player constructed last; with none constructed, this call throws. The
+        /// thread can only be started once, so a second call fails.
         /// </summary>
         public static int play(InputStream stream)
         {

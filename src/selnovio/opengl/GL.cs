@@ -5,7 +5,7 @@ using com.ms.win32;
 using com.ms.vjsharp.cor;
 namespace selnovio.opengl {
 [JavaInterfaces("1;selnovio/opengl/GLConstants;")]
-public class GL:java.lang.Object,selnovio.opengl.GLConstants {
+public partial class GL:java.lang.Object,selnovio.opengl.GLConstants {
 [DllImport("opengl32.dll",CharSet=CharSet.Ansi)]
 [JavaFlags(265)]public static extern void glPushName(int name);
 [DllImport("opengl32.dll",CharSet=CharSet.Ansi)]
