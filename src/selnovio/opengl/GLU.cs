@@ -97,11 +97,11 @@ namespace selnovio.opengl
 			float tx = (float) ((viewport[2] + 2.0 * (viewport[0] - x)) / deltaX);
 			float ty = (float) ((viewport[3] + 2.0 * (viewport[1] - y)) / deltaY);
 			matrix[0] = sx;
-			// Translation is written at index 3 and 7, the last column of a row-major layout,
-			// before the GL multiply.
-			matrix[3] = tx;
+			// Translation is written at index 12 and 13, the last column as glMultMatrixf reads
+			// the array.
+			matrix[12] = tx;
 			matrix[5] = sy;
-			matrix[7] = ty;
+			matrix[13] = ty;
 			matrix[10] = 1;
 			matrix[15] = 1;
 			GL.glMultMatrixf(matrix);
@@ -144,7 +144,7 @@ namespace selnovio.opengl
 			{
 				// Cap around the +z pole drawn as a fan from the pole vertex; for GLU_INSIDE the
 				// pole is flipped to -z.
-				GL.glBegin(7);
+				GL.glBegin(6);
 				GL.glNormal3f(0, 0, 1);
 				GL.glVertex3f(0, 0, orientFlag * ((float) radius));
 				for (i = 0; i <= slices; i++)
@@ -171,7 +171,7 @@ namespace selnovio.opengl
 				for (i = 1; i < stacks - 1; i++)
 				{
 					phi = (float) (i * dp);
-					GL.glBegin(9);
+					GL.glBegin(8);
 					int j;
 					for (j = 0; j <= slices; j++)
 					{
@@ -198,7 +198,7 @@ namespace selnovio.opengl
 					}
 					GL.glEnd();
 				}
-				GL.glBegin(7);
+				GL.glBegin(6);
 				GL.glNormal3f(0, 0, - 1);
 				GL.glVertex3f(0, 0, - (float) radius * orientFlag);
 				float rho = (float) (System.Math.PI - dp);
@@ -227,7 +227,7 @@ namespace selnovio.opengl
 				for (i = 1; i < stacks - 1; i++)
 				{
 					phi = (float) (i * dp);
-					GL.glBegin(4);
+					GL.glBegin(2);
 					int j;
 					for (j = 0; j < slices; j++)
 					{
@@ -268,7 +268,7 @@ namespace selnovio.opengl
 			{
 				// Point style emits both poles, then the interior latitude rings; the z here
 				// ignores orientation.
-				GL.glBegin(1);
+				GL.glBegin(0);
 				if (normalsFlag != 0)
 				{
 					GL.glNormal3f(0, 0, orientFlag);
@@ -323,7 +323,7 @@ namespace selnovio.opengl
 			float nz = (float) ((baseRadius - topRadius) / height);
 			if (quad.DrawStyle == GLU_POINT)
 			{
-				GL.glBegin(1);
+				GL.glBegin(0);
 				for (int i = 0; i < slices; i++)
 				{
 					float x = (float) System.Math.Cos((i * da));
@@ -348,7 +348,7 @@ namespace selnovio.opengl
 					double r = baseRadius;
 					for (int j = 0; j <= stacks; j++, z += (float) dz, r += dr)
 					{
-						GL.glBegin(4);
+						GL.glBegin(2);
 						for (int i = 0; i < slices; i++)
 						{
 							float x = (float) System.Math.Cos((i * da));
@@ -361,7 +361,7 @@ namespace selnovio.opengl
 				}
 				else if (baseRadius != 0)
 				{
-					GL.glBegin(4);
+					GL.glBegin(2);
 					for (int i = 0; i < slices; i++)
 					{
 						float x = (float) System.Math.Cos((i * da));
@@ -370,7 +370,7 @@ namespace selnovio.opengl
 						GL.glVertex3f(x * (float) baseRadius, y * (float) baseRadius, 0);
 					}
 					GL.glEnd();
-					GL.glBegin(4);
+					GL.glBegin(2);
 					for (int i = 0; i < slices; i++)
 					{
 						float x = (float) System.Math.Cos((i * da));
@@ -382,7 +382,7 @@ namespace selnovio.opengl
 				}
 				// Side edges, one line from base to top per slice, shared by line and silhouette
 				// styles.
-				GL.glBegin(2);
+				GL.glBegin(1);
 				for (int i = 0; i < slices; i++)
 				{
 					float x = (float) System.Math.Cos((i * da));
@@ -405,7 +405,7 @@ namespace selnovio.opengl
 					float cb = (float) System.Math.Sin(((i + 1) * da));
 					float z = 0;
 					double r = baseRadius;
-					GL.glBegin(9);
+					GL.glBegin(8);
 					for (int j = 0; j <= stacks; j++)
 					{
 						// Vertex order in each strip pair is swapped for inside orientation so the
@@ -446,33 +446,33 @@ namespace selnovio.opengl
 			double[] adjointMatrix = new double[16];
 			adjointMatrix[0] = det33(m[5], m[6], m[7], m[9], m[10], m[11], m[13], m[14], m[15]);
 			
-			adjointMatrix[1] = - det33(m[4], m[6], m[7], m[8], m[10], m[11], m[12], m[14], m[15]);
+			adjointMatrix[4] = - det33(m[4], m[6], m[7], m[8], m[10], m[11], m[12], m[14], m[15]);
 			
-			adjointMatrix[2] = det33(m[4], m[5], m[7], m[8], m[9], m[11], m[12], m[13], m[15]);
+			adjointMatrix[8] = det33(m[4], m[5], m[7], m[8], m[9], m[11], m[12], m[13], m[15]);
 			
-			adjointMatrix[3] = - det33(m[4], m[5], m[6], m[8], m[9], m[10], m[12], m[13], m[14]);
+			adjointMatrix[12] = - det33(m[4], m[5], m[6], m[8], m[9], m[10], m[12], m[13], m[14]);
 			
-			adjointMatrix[4] = - det33(m[1], m[2], m[3], m[9], m[10], m[11], m[13], m[14], m[15]);
+			adjointMatrix[1] = - det33(m[1], m[2], m[3], m[9], m[10], m[11], m[13], m[14], m[15]);
 			
 			adjointMatrix[5] = det33(m[0], m[2], m[3], m[8], m[10], m[11], m[12], m[14], m[15]);
 			
-			adjointMatrix[6] = - det33(m[0], m[1], m[3], m[8], m[9], m[11], m[12], m[13], m[15]);
+			adjointMatrix[9] = - det33(m[0], m[1], m[3], m[8], m[9], m[11], m[12], m[13], m[15]);
 			
-			adjointMatrix[7] = det33(m[0], m[1], m[2], m[8], m[9], m[10], m[12], m[13], m[14]);
+			adjointMatrix[13] = det33(m[0], m[1], m[2], m[8], m[9], m[10], m[12], m[13], m[14]);
 			
-			adjointMatrix[8] = det33(m[1], m[2], m[3], m[5], m[6], m[7], m[13], m[14], m[15]);
+			adjointMatrix[2] = det33(m[1], m[2], m[3], m[5], m[6], m[7], m[13], m[14], m[15]);
 			
-			adjointMatrix[9] = - det33(m[0], m[2], m[3], m[4], m[6], m[7], m[12], m[14], m[15]);
+			adjointMatrix[6] = - det33(m[0], m[2], m[3], m[4], m[6], m[7], m[12], m[14], m[15]);
 			
 			adjointMatrix[10] = det33(m[0], m[1], m[3], m[4], m[5], m[7], m[12], m[13], m[15]);
 			
-			adjointMatrix[11] = - det33(m[0], m[1], m[2], m[4], m[5], m[6], m[12], m[13], m[14]);
+			adjointMatrix[14] = - det33(m[0], m[1], m[2], m[4], m[5], m[6], m[12], m[13], m[14]);
 			
-			adjointMatrix[12] = - det33(m[1], m[2], m[3], m[5], m[6], m[7], m[9], m[10], m[11]);
+			adjointMatrix[3] = - det33(m[1], m[2], m[3], m[5], m[6], m[7], m[9], m[10], m[11]);
 			
-			adjointMatrix[13] = det33(m[0], m[2], m[3], m[4], m[6], m[7], m[8], m[10], m[11]);
+			adjointMatrix[7] = det33(m[0], m[2], m[3], m[4], m[6], m[7], m[8], m[10], m[11]);
 			
-			adjointMatrix[14] = - det33(m[0], m[1], m[3], m[4], m[5], m[7], m[8], m[9], m[11]);
+			adjointMatrix[11] = - det33(m[0], m[1], m[3], m[4], m[5], m[7], m[8], m[9], m[11]);
 			
 			adjointMatrix[15] = det33(m[0], m[1], m[2], m[4], m[5], m[6], m[8], m[9], m[10]);
 			
@@ -618,16 +618,16 @@ namespace selnovio.opengl
 				y[1] /= mag;
 				y[2] /= mag;
 			}
-			// Axes go into rows, the transpose of a rotation, which turns world directions into
-			// camera ones.
+			// Axes go into rows as glMultMatrixd reads the array (column by column), the transpose
+			// of a rotation, which turns world directions into camera ones.
 			m[0 + 0] = x[0];
-			m[0 + 1] = x[1];
-			m[0 + 2] = x[2];
-			m[0 + 4] = y[0];
+			m[0 + 4] = x[1];
+			m[0 + 8] = x[2];
+			m[0 + 1] = y[0];
 			m[0 + 5] = y[1];
-			m[0 + 6] = y[2];
-			m[0 + 8] = z[0];
-			m[0 + 9] = z[1];
+			m[0 + 9] = y[2];
+			m[0 + 2] = z[0];
+			m[0 + 6] = z[1];
 			m[0 + 10] = z[2];
 			m[0 + 15] = 1;
 			GL.glMultMatrixd(m);
