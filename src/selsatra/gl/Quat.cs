@@ -331,13 +331,13 @@ namespace selsatra.gl
 			return num;
 		}
 		/// <summary>
-		/// Scales by 1/length and conjugates: for a unit quaternion this is the inverse. Spline
-		/// code uses it to pick the opposite hemisphere.
+		/// Scales by -1/length: for a unit quaternion, the same rotation from the opposite
+		/// hemisphere. Spline code uses it to pick the nearer of the two.
 		/// </summary>
 		public virtual void  negateO()
 		{
 			float num = (float) 1 / this.mod();
-			this.w *= num;
+			this.w *= - num;
 			this.x *= - num;
 			this.y *= - num;
 			this.z *= - num;

@@ -98,7 +98,7 @@ namespace selsatra.gl
 				quat = new Quat(quat2);
 			float num3;
 			float num4 = num3 = (float)1;
-			float num5 = 1 - b.c;
+			float num5 = 1 - b.b;
 			// Tangent weights scaled by the key spacing so that uneven timing does not overshoot.
 			// Continuity pulls them back toward 1.
 			if (a != null && c != null)
@@ -106,13 +106,13 @@ namespace selsatra.gl
 				float num6 = 0.5f * (c.time - a.time);
 				num4 = (b.time - a.time) / num6;
 				num3 = (c.time - b.time) / num6;
-				float num7 = System.Math.Abs(b.c);
+				float num7 = System.Math.Abs(b.b);
 				num4 = num4 + num7 - num7 * num4;
 				num3 = num3 + num7 - num7 * num3;
 			}
 			float num8 = 0.5f * (1 - b.a);
 			float num9 = 2 - num5;
-			float num10 = 1 - b.b;
+			float num10 = 1 - b.c;
 			float num11_2 = 2 - num10;
 			float num12 = num8 * num5;
 			float num13 = num8 * num9;
@@ -135,9 +135,9 @@ namespace selsatra.gl
 			Quat quat18 = b.ds[m];
 			Quat quat19 = b.dd[m];
 			quat18.set(quat6);
-			quat18.mulO(quat16);
+			quat18.mulO(quat17);
 			quat19.set(quat6);
-			quat19.mulO(quat17);
+			quat19.mulO(quat16);
 		}
 		/// <summary>
 		/// Keys must be non-empty, and every key needs the same channel count as key 0. Quaternion
@@ -197,7 +197,7 @@ namespace selsatra.gl
 			this.initKey(0);
 		}
 		/// <summary>
-		/// Caches the Hermite tangents for the segment from key a to a+1 (float mode only).
+		/// Caches the Hermite tangents for the segment from key a to a+1 (float and int modes).
 		/// Neighbours outside the range come from startKey/endKey.
 		/// </summary>
 		public virtual void  initKey(int a)
@@ -227,10 +227,22 @@ namespace selsatra.gl
 						this.rf2[m] = (arr4[m] - arr3[m]) * this.r21 + (arr3[m] - arr2[m]) * this.r22;
 					}
 					break;
+				
+				case 1: 
+					int[] arrI = splineKey.dataI;
+					int[] arrI2 = splineKey2.dataI;
+					int[] arrI3 = splineKey3.dataI;
+					int[] arrI4 = splineKey4.dataI;
+					for (int m = 0; m < this.keyDim; m++)
+					{
+						this.ri1[m] = (int) System.Math.Round((arrI2[m] - arrI[m]) * this.r11 + (arrI3[m] - arrI2[m]) * this.r12);
+						this.ri2[m] = (int) System.Math.Round((arrI4[m] - arrI3[m]) * this.r21 + (arrI3[m] - arrI2[m]) * this.r22);
+					}
+					break;
 				}
 		}
 		/// <summary>
-		/// Evaluates the spline at time a into dataF or dataQ. SINGLE clamps a to [0, endTime];
+		/// Evaluates the spline at time a into dataF, dataI or dataQ. SINGLE clamps a to [0, endTime];
 		/// LOOP and REPEAT wrap it. Keys are searched from the last segment, so small time steps
 		/// are cheap.
 		/// </summary>
@@ -333,6 +345,10 @@ namespace selsatra.gl
 					break;
 				
 				case 1: 
+					int[] arrI = splineKey.dataI;
+					int[] arrI2 = splineKey2.dataI;
+					for (int k = 0; k < num9; k++)
+						this.dataI[k] = (int) System.Math.Round(arrI[k] * num5 + arrI2[k] * num6 + this.ri1[k] * num7 + this.ri2[k] * num8);
 					break;
 				}
 		}
@@ -362,7 +378,7 @@ namespace selsatra.gl
 			for (int l = 0; l < this.keyDim; l++)
 			{
 				this.compAB(null, this.keys[0], this.keys[1], l);
-				this.compAB(this.keys[0], this.keys[num], null, l);
+				this.compAB(this.keys[num - 1], this.keys[num], null, l);
 			}
 		}
 		/// <summary>
