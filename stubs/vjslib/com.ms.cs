@@ -37,12 +37,12 @@ namespace com.ms.vjsharp.@struct
     {
         public static object marshalPInvokeObjectToUrt(java.lang.Object value)
         {
-            return value is java.lang.ArrayObject carried ? carried.array : value;
+            return value is java.lang.ArrayObject carried ? (object)carried.array : value;
         }
 
         /// <summary>
-        /// An array is handed to the native call itself, pinned, so what the call wrote is in it
-        /// already.
+        /// An array is handed to the native call itself, and a call declared [In, Out] copies
+        /// what it wrote back into it, so nothing is left to do here.
         /// </summary>
         public static void marshalPInvokeObjectFromUrt(java.lang.Object value)
         {

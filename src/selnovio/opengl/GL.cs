@@ -37,7 +37,7 @@ private static extern void glDrawPixelsNative(int width,int height,int format,in
 [DllImport("opengl32.dll",EntryPoint="glReadPixels",CharSet=CharSet.Ansi)]
 [JavaFlags(33034)]
 [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-private static extern void glReadPixelsNative(int x,int y,int width,int height,int format,int type,[MarshalAs(UnmanagedType.AsAny)]object pixels);
+private static extern void glReadPixelsNative(int x,int y,int width,int height,int format,int type,[In,Out][MarshalAs(UnmanagedType.AsAny)]object pixels);
 [DllImport("opengl32.dll",CharSet=CharSet.Ansi)]
 [JavaFlags(265)]public static extern void glLightfv(int light,int pname,[In,Out]float[] values);
 [DllImport("opengl32.dll",CharSet=CharSet.Ansi)]
@@ -99,7 +99,7 @@ private static extern void glReadPixelsNative(int x,int y,int width,int height,i
 [DllImport("opengl32.dll",EntryPoint="glGetTexImage",CharSet=CharSet.Ansi)]
 [JavaFlags(33034)]
 [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-private static extern void glGetTexImageNative(int target,int level,int format,int type,[MarshalAs(UnmanagedType.AsAny)]object pixels);
+private static extern void glGetTexImageNative(int target,int level,int format,int type,[In,Out][MarshalAs(UnmanagedType.AsAny)]object pixels);
 [DllImport("opengl32.dll",CharSet=CharSet.Ansi)]
 [JavaFlags(265)]public static extern void glRasterPos2iv([In,Out]int[] v);
 [DllImport("opengl32.dll",CharSet=CharSet.Ansi)]
