@@ -1,0 +1,78 @@
+using System;
+using System.IO;
+using System.Threading;
+using java.io;
+using selnovio;
+using selnovio.opengl;
+using selnovio.util;
+using Xunit;
+
+public class NativeTests
+{
+    [Fact]
+    public void GLCallsReachOpenGLAndGlutCallbacksRun()
+    {
+        int before = Volatile.Read(ref GLThread.displayed);
+        byte[] frame = GLThread.Run(() =>
+        {
+            Assert.NotNull(OpenGL.createGLU(OpenGL.createGLContext()));
+            Assert.NotNull(OpenGL.createGLUT(OpenGL.createGLContext()));
+            int[] viewport = new int[4];
+            GL.glGetIntegerv(GL.GL_VIEWPORT, viewport);
+            Assert.Equal(new[] { 0, 0, GLThread.Width, GLThread.Height }, viewport);
+            GL.glClearColor(1, 0, 0, 1);
+            GL.glClear(GL.GL_COLOR_BUFFER_BIT);
+            GLUT.glutPostRedisplay();
+            return GLThread.ReadFrame();
+        });
+        Assert.Equal(new byte[] { 255, 0, 0, 255 }, frame[..4]);
+        SpinWait.SpinUntil(() => Volatile.Read(ref GLThread.displayed) > before, 5000);
+        Assert.True(Volatile.Read(ref GLThread.displayed) > before, "the display callback ran");
+    }
+
+    [Fact]
+    public void HiresTimerCountsMillisecondsOnThePerformanceCounter()
+    {
+        TextWriter console = Console.Out;
+        StringWriter printed = new StringWriter();
+        Console.SetOut(printed);
+        HiresTimer timer;
+        try
+        {
+            timer = new HiresTimer();
+        }
+        finally
+        {
+            Console.SetOut(console);
+        }
+        Assert.Equal("", printed.ToString());
+        long start = timer.currentTimeMillis();
+        Thread.Sleep(200);
+        Assert.InRange(timer.currentTimeMillis() - start, 200, 900);
+    }
+
+    [Fact]
+    public void MP3PlayerPlaysAStreamToItsEndAtItsPace()
+    {
+        // 85 frames of 192 bytes (64 kbit/s at 48 kHz, no tag), 1152 samples each: 2.04 s.
+        long frames = new FileInfo("data/tone.mp3").Length / 192;
+        TextWriter console = Console.Error;
+        StringWriter printed = new StringWriter();
+        Console.SetError(TextWriter.Synchronized(printed));
+        long start = Environment.TickCount64;
+        try
+        {
+            new MP3Player();
+            MP3Player.play(new FileInputStream("data/tone.mp3"));
+            SpinWait.SpinUntil(() => printed.ToString().Contains("end of stream"), 20000);
+        }
+        finally
+        {
+            Console.SetError(console);
+        }
+        long took = Environment.TickCount64 - start;
+        Assert.Contains("end of stream", printed.ToString());
+        Assert.Equal(frames, MP3Player.getFrame());
+        Assert.True(took >= frames * 1152 * 1000 / 48000 - 30, "played for " + took + " ms");
+    }
+}
