@@ -56,11 +56,15 @@ public static class GLThread
         return glut;
     }
 
+    /// <summary>
+    /// Runs job on the GLUT thread; GL's state is put back afterwards, so each test starts alike.
+    /// </summary>
     public static T Run<T>(Func<T> job)
     {
         TaskCompletionSource<T> done = new TaskCompletionSource<T>();
         work.Add(() =>
         {
+            GL.glPushAttrib(0x000FFFFF);
             try
             {
                 done.SetResult(job());
@@ -69,6 +73,7 @@ public static class GLThread
             {
                 done.SetException(e);
             }
+            GL.glPopAttrib();
         });
         return done.Task.GetAwaiter().GetResult();
     }
