@@ -31,7 +31,7 @@ public class NativeTests
     }
 
     [Fact]
-    public void HiresTimerCountsMillisecondsOnThePerformanceCounter()
+    public void HiresTimerCountsMillisecondsOnThePerformanceCounterOrTheSystemClock()
     {
         TextWriter console = Console.Out;
         StringWriter printed = new StringWriter();
@@ -49,6 +49,7 @@ public class NativeTests
         long start = timer.currentTimeMillis();
         Thread.Sleep(200);
         Assert.InRange(timer.currentTimeMillis() - start, 200, 900);
+        Assert.InRange(new HiresTimer(true).currentTimeMillis() - DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(), -100, 100);
     }
 
     [Fact]

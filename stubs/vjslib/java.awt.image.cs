@@ -48,45 +48,12 @@ namespace java.awt.image
     }
 
     /// <summary>
-    /// A consumer that passes a changed image on to the consumer it was made for.
-    /// </summary>
-    public abstract class ImageFilter : java.lang.Object, ImageConsumer
-    {
-        protected ImageConsumer consumer;
-
-        public virtual ImageFilter getFilterInstance(ImageConsumer consumer)
-        {
-            ImageFilter instance = (ImageFilter)MemberwiseClone();
-            instance.consumer = consumer;
-            return instance;
-        }
-
-        public abstract void setDimensions(int width, int height);
-
-        public virtual void setColorModel(ColorModel model)
-        {
-        }
-
-        public virtual void setHints(int hints)
-        {
-        }
-
-        public abstract void setPixels(int x, int y, int width, int height, ColorModel model, int[] pixels, int offset, int scanSize);
-
-        public virtual void setProperties(java.util.Hashtable properties)
-        {
-            consumer.setProperties(properties);
-        }
-
-        public abstract void imageComplete(int status);
-    }
-
-    /// <summary>
     /// Scales an image to a new size; each new pixel is the average of the source area it covers,
     /// each channel weighted by how much of each source pixel lies inside that area.
     /// </summary>
-    public class AreaAveragingScaleFilter : ImageFilter
+    public class AreaAveragingScaleFilter : java.lang.Object, ImageConsumer
     {
+        private ImageConsumer consumer;
         private readonly int destWidth;
         private readonly int destHeight;
         private int srcWidth;
@@ -99,21 +66,44 @@ namespace java.awt.image
             destHeight = height;
         }
 
-        public override void setDimensions(int width, int height)
+        /// <summary>
+        /// A copy of this filter that hands the scaled image on to consumer.
+        /// </summary>
+        public AreaAveragingScaleFilter getFilterInstance(ImageConsumer consumer)
+        {
+            AreaAveragingScaleFilter instance = (AreaAveragingScaleFilter)MemberwiseClone();
+            instance.consumer = consumer;
+            return instance;
+        }
+
+        public void setDimensions(int width, int height)
         {
             srcWidth = width;
             srcHeight = height;
             source = new int[width * height];
         }
 
-        public override void setPixels(int x, int y, int width, int height, ColorModel model, int[] pixels, int offset, int scanSize)
+        public void setColorModel(ColorModel model)
+        {
+        }
+
+        public void setHints(int hints)
+        {
+        }
+
+        public void setProperties(java.util.Hashtable properties)
+        {
+            consumer.setProperties(properties);
+        }
+
+        public void setPixels(int x, int y, int width, int height, ColorModel model, int[] pixels, int offset, int scanSize)
         {
             for (int row = 0; row < height; row++)
                 for (int column = 0; column < width; column++)
                     source[(y + row) * srcWidth + x + column] = model.getRGB(pixels[offset + row * scanSize + column]);
         }
 
-        public override void imageComplete(int status)
+        public void imageComplete(int status)
         {
             if (status == ImageConsumer.IMAGEERROR || status == ImageConsumer.IMAGEABORTED)
             {
@@ -150,9 +140,9 @@ namespace java.awt.image
     public class FilteredImageSource : java.lang.Object, ImageProducer
     {
         private readonly ImageProducer original;
-        private readonly ImageFilter filter;
+        private readonly AreaAveragingScaleFilter filter;
 
-        public FilteredImageSource(ImageProducer original, ImageFilter filter)
+        public FilteredImageSource(ImageProducer original, AreaAveragingScaleFilter filter)
         {
             this.original = original;
             this.filter = filter;

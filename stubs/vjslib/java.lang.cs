@@ -129,6 +129,9 @@ namespace java.lang
     {
         private readonly global::System.Threading.Thread thread;
 
+        /// <summary>
+        /// The thread runs in the background: the program ends by exiting, whatever still runs.
+        /// </summary>
         public Thread(Runnable target)
         {
             thread = new global::System.Threading.Thread(target.run) { IsBackground = true };
