@@ -117,7 +117,8 @@ namespace java.awt.image
                 for (int dx = 0; dx < destWidth; dx++)
                 {
                     double[] sum = new double[4];
-                    double y0 = dy * stepY, y1 = y0 + stepY, x0 = dx * stepX, x1 = x0 + stepX;
+                    double y0 = (double)dy * srcHeight / destHeight, y1 = (double)(dy + 1) * srcHeight / destHeight;
+                    double x0 = (double)dx * srcWidth / destWidth, x1 = (double)(dx + 1) * srcWidth / destWidth;
                     for (int sy = (int)y0; sy < y1; sy++)
                         for (int sx = (int)x0; sx < x1; sx++)
                         {
