@@ -86,12 +86,10 @@ namespace java.awt
                 consumer.imageComplete(ImageConsumer.IMAGEERROR);
                 return;
             }
+            byte[] rgba = decoded.Data;
             int[] pixels = new int[decoded.Width * decoded.Height];
             for (int i = 0; i < pixels.Length; i++)
-            {
-                byte[] rgba = decoded.Data;
                 pixels[i] = rgba[i * 4 + 3] << 24 | rgba[i * 4] << 16 | rgba[i * 4 + 1] << 8 | rgba[i * 4 + 2];
-            }
             ColorModel model = ColorModel.getRGBdefault();
             consumer.setDimensions(decoded.Width, decoded.Height);
             consumer.setColorModel(model);
