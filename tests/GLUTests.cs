@@ -16,16 +16,17 @@ public class GLUTests
         return p;
     }
 
-    [Fact]
-    public void PerspectiveAndLookAtPutTheCentreStraightAhead()
+    /// <summary>The projection and modelview matrices that gluPerspective and gluLookAt make, as
+    /// GL gives them back.</summary>
+    private static double[][] Camera(double aspect)
     {
-        double[][] matrices = GLThread.Run(() =>
+        return GLThread.Run(() =>
         {
             double[] projection = new double[16];
             double[] model = new double[16];
             GL.glMatrixMode(GL.GL_PROJECTION);
             GL.glLoadIdentity();
-            glu.gluPerspective(90, 2, 1, 10);
+            glu.gluPerspective(90, aspect, 1, 10);
             GL.glGetDoublev(GL_PROJECTION_MATRIX, projection);
             GL.glMatrixMode(GL.GL_MODELVIEW);
             GL.glLoadIdentity();
@@ -34,6 +35,12 @@ public class GLUTests
             GL.glLoadIdentity();
             return new[] { projection, model };
         });
+    }
+
+    [Fact]
+    public void PerspectiveAndLookAtPutTheCentreStraightAhead()
+    {
+        double[][] matrices = Camera(2);
         Assert.Equal(0.5, matrices[0][0], 5);
         Assert.Equal(1, matrices[0][5], 5);
         Assert.Equal(-1, matrices[0][11], 5);
@@ -64,15 +71,15 @@ public class GLUTests
     }
 
     [Fact]
-    public void UnProjectUndoesProject()
+    public void ProjectAndUnProjectTakeGLsMatrices()
     {
-        double[] projection = { 1.2, 0, 0, 0, 0, 1.6, 0, 0, 0, 0, -1.02, -0.2, 0, 0, -1, 0 };
-        double[] model = { 1, 0, 0, 0.3, 0, 1, 0, -0.2, 0, 0, 1, -5, 0, 0, 0, 1 };
+        double[][] matrices = Camera(640 / 480.0);
         int[] viewport = { 0, 0, 640, 480 };
         double[] x = new double[1], y = new double[1], z = new double[1];
-        Assert.True(glu.gluProject(0.5, 0.25, -1, model, projection, viewport, x, y, z));
-        Assert.Equal(new[] { 371.2, 243.2, 0.99333 }, new[] { x[0], y[0], z[0] }, new Tolerance());
-        Assert.True(glu.gluUnProject(x[0], y[0], z[0], model, projection, viewport, x, y, z));
+        Assert.True(glu.gluProject(0, 0, 0, matrices[1], matrices[0], viewport, x, y, z));
+        Assert.Equal(new[] { 320, 240, 0.81415 }, new[] { x[0], y[0], z[0] }, new Tolerance());
+        glu.gluProject(0.5, 0.25, -1, matrices[1], matrices[0], viewport, x, y, z);
+        Assert.True(glu.gluUnProject(x[0], y[0], z[0], matrices[1], matrices[0], viewport, x, y, z));
         Assert.Equal(new[] { 0.5, 0.25, -1 }, new[] { x[0], y[0], z[0] }, new Tolerance());
     }
 

@@ -3,8 +3,8 @@ namespace selnovio.opengl
 {
 	/// <summary>
 	/// Utility routines over the static GL calls: camera matrices, picking, projection and quadric
-	/// drawing. Matrices here are 16-element arrays read as row-major, element (row, col) at index
-	/// row*4+col.
+	/// drawing. Matrices here are 16-element arrays as GL stores them, column by column, element
+	/// (row, col) at index col*4+row.
 	/// </summary>
 	public class GLU : java.lang.Object{
 		public const int GLU_SMOOTH = 100000;
@@ -505,8 +505,8 @@ namespace selnovio.opengl
 		}
 		
 		/// <summary>
-		/// Row-major 4x4 matrix times a 4-vector, with the same zero and one shortcuts as
-		/// mulMatrix44.
+		/// 4x4 matrix, read column by column as GL stores it, times a 4-vector, with the same zero
+		/// and one shortcuts as mulMatrix44.
 		/// </summary>
 		private double[] mulMatrix41(double[] a, double[] b)
 		{
@@ -516,7 +516,7 @@ namespace selnovio.opengl
 			{
 				for (int j = 0; j < 4; j++)
 				{
-					i0 = (i << 2) | j;
+					i0 = (j << 2) | i;
 					if (a[i0] != 0 && b[j] != 0)
 					{
 						if (a[i0] == 1)
@@ -654,7 +654,8 @@ namespace selnovio.opengl
 			inV[2] = 2 * winz - 1;
 			inV[3] = 1;
 			
-			finalMatrix = mulMatrix44(proj, model);
+			// Row-major product model*proj of column-ordered arrays, which is proj x model.
+			finalMatrix = mulMatrix44(model, proj);
 			invMatrix = inverseMatrix44(finalMatrix);
 			outV = mulMatrix41(invMatrix, inV);
 			
