@@ -95,7 +95,8 @@ public class DemoPartManager : java.lang.Object
 
     /// <summary>
     /// The start: a 640 x 480 GLUT window, the properties table with GL, GLU and GLUT, every part
-    /// inited, the music started, then one frame per redisplay until demoRunner returns false.
+    /// inited, the music started, then one frame per redisplay until demoRunner returns false once
+    /// a part has run; the frames before the first part show nothing.
     /// </summary>
     public static void main(string[] args)
     {
@@ -136,7 +137,7 @@ public class DemoPartManager : java.lang.Object
 
         public override void callback()
         {
-            if (!this.demoPartManager.demoRunner())
+            if (!this.demoPartManager.demoRunner() && this.demoPartManager.current != null)
             {
                 System.Environment.Exit(0);
             }

@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Reflection;
 using java.util;
 using Xunit;
 
@@ -70,5 +72,25 @@ public class DemoTests
         manager.t0 -= 400;
         Assert.False(manager.demoRunner());
         Assert.Equal(1, last.unprepared);
+    }
+
+    [Fact]
+    public void StartShowsNothingBeforeTheFirstPartInsteadOfEnding()
+    {
+        DemoPartManager manager = new DemoPartManager();
+        selnovio.opengl.Callback display = (selnovio.opengl.Callback)Activator.CreateInstance(
+            typeof(DemoPartManager).GetNestedType("DisplayCallback", BindingFlags.NonPublic), manager);
+        GLThread.Run(() =>
+        {
+            Hashtable properties = GLThread.Properties();
+            manager.init(properties);
+            manager.prepare(properties);
+            manager.t0 += 1000;
+            display.callback();
+            Assert.Null(manager.current);
+            manager.t0 -= 1500;
+            display.callback();
+            Assert.IsType<dozen.WegoPart>(manager.current);
+        });
     }
 }
