@@ -90,12 +90,7 @@ namespace java.awt
             int[] pixels = new int[decoded.Width * decoded.Height];
             for (int i = 0; i < pixels.Length; i++)
                 pixels[i] = rgba[i * 4 + 3] << 24 | rgba[i * 4] << 16 | rgba[i * 4 + 1] << 8 | rgba[i * 4 + 2];
-            ColorModel model = ColorModel.getRGBdefault();
-            consumer.setDimensions(decoded.Width, decoded.Height);
-            consumer.setColorModel(model);
-            consumer.setHints(ImageConsumer.WHOLE_IMAGE_HINTS);
-            consumer.setPixels(0, 0, decoded.Width, decoded.Height, model, pixels, 0, decoded.Width);
-            consumer.imageComplete(ImageConsumer.STATICIMAGEDONE);
+            WholeImage.send(consumer, decoded.Width, decoded.Height, pixels, ImageConsumer.STATICIMAGEDONE);
         }
     }
 }

@@ -129,11 +129,23 @@ namespace java.awt.image
                     for (int channel = 0; channel < 4; channel++)
                         scaled[dy * destWidth + dx] |= (int)Math.Round(sum[channel] / (stepX * stepY)) << channel * 8;
                 }
+            WholeImage.send(consumer, destWidth, destHeight, scaled, status);
+        }
+    }
+
+    /// <summary>
+    /// Hands a consumer a whole image of default-model pixels at once: the size, the model, the
+    /// hints, the pixels, then the status.
+    /// </summary>
+    internal static class WholeImage
+    {
+        internal static void send(ImageConsumer consumer, int width, int height, int[] pixels, int status)
+        {
             ColorModel model = ColorModel.getRGBdefault();
-            consumer.setDimensions(destWidth, destHeight);
+            consumer.setDimensions(width, height);
             consumer.setColorModel(model);
             consumer.setHints(ImageConsumer.WHOLE_IMAGE_HINTS);
-            consumer.setPixels(0, 0, destWidth, destHeight, model, scaled, 0, destWidth);
+            consumer.setPixels(0, 0, width, height, model, pixels, 0, width);
             consumer.imageComplete(status);
         }
     }
