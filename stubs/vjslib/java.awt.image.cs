@@ -114,10 +114,11 @@ namespace java.awt.image
             double stepX = (double)srcWidth / destWidth;
             double stepY = (double)srcHeight / destHeight;
             for (int dy = 0; dy < destHeight; dy++)
+            {
+                double y0 = (double)dy * srcHeight / destHeight, y1 = (double)(dy + 1) * srcHeight / destHeight;
                 for (int dx = 0; dx < destWidth; dx++)
                 {
                     double[] sum = new double[4];
-                    double y0 = (double)dy * srcHeight / destHeight, y1 = (double)(dy + 1) * srcHeight / destHeight;
                     double x0 = (double)dx * srcWidth / destWidth, x1 = (double)(dx + 1) * srcWidth / destWidth;
                     for (int sy = (int)y0; sy < y1; sy++)
                         for (int sx = (int)x0; sx < x1; sx++)
@@ -129,6 +130,7 @@ namespace java.awt.image
                     for (int channel = 0; channel < 4; channel++)
                         scaled[dy * destWidth + dx] |= (int)Math.Round(sum[channel] / (stepX * stepY)) << channel * 8;
                 }
+            }
             WholeImage.send(consumer, destWidth, destHeight, scaled, status);
         }
     }
