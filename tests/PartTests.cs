@@ -52,11 +52,33 @@ public class PartTests
         Assert.InRange(GLThread.Brightness(frames[1], 320, 10), 100, 255);
     }
 
+    /// <summary>A LinePart that keeps the camera that render sets before it draws the planet.</summary>
+    private class CameraLinePart : LinePart
+    {
+        public float[] camera = new float[16];
+
+        public override void veramap()
+        {
+            selnovio.opengl.GL.glGetFloatv(selnovio.opengl.GL.GL_MODELVIEW_MATRIX, camera);
+            base.veramap();
+        }
+    }
+
     [Fact]
     public void LinePartShowsPlanetTrailsAndFlares()
     {
         byte[][] frames = Frames(new LinePart(), 1, 2);
         AssertShown(frames[1]);
+
+        // With trail 0 full, the camera sits on its oldest point and looks at the next newer one.
+        CameraLinePart part = new CameraLinePart();
+        Frames(part, Enumerable.Range(1, LinePart.hist).Select(frame => frame / 10f).ToArray());
+        float[] h = part.tractorHistory;
+        int eye = 3 * (LinePart.hist - 1);
+        double[] ahead = { h[eye - 3] - h[eye], h[eye - 2] - h[eye + 1], h[eye - 1] - h[eye + 2] };
+        double length = Math.Sqrt(ahead.Sum(d => d * d));
+        for (int i = 0; i < 3; i++)
+            Assert.Equal(ahead[i] / length, -part.camera[4 * i + 2], 3);
     }
 
     [Fact]

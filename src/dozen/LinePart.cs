@@ -132,7 +132,7 @@ namespace dozen
             // Eye is the oldest stored position of tractor 0 and center is one history step newer,
             // so the camera rides along trail 0 looking along its direction of travel.
             int eye = 3 * (hist - 1);
-            int center = eye + 3;
+            int center = eye - 3;
 
             // The up vector is negative y, so the scene is viewed upside down relative to the
             // usual GL up.
