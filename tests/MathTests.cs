@@ -107,6 +107,17 @@ public class MathTests
         Assert.Equal(Math.PI / 2, unit.y, 5);
         unit.expO();
         Assert.Equal(new[] { 0f, 1f, 0f, 0f }, new[] { unit.x, unit.y, unit.z, unit.w }, (p, q) => Math.Abs(p - q) < 1e-6);
+        // A small turn logs to its axis times half its angle, and exp turns that back into it.
+        Quat small = new Quat();
+        small.fromAxisAngle(new Vector3f(0, 1, 0), 0.3f);
+        Quat logged = new Quat(small);
+        logged.logO();
+        Assert.Equal(0.15f, logged.y, 5);
+        logged.expO();
+        Assert.Equal(1, logged.dotUnit(small), 5);
+        // The identity has no axis: it gives a zero angle and a zero axis, not NaN.
+        Assert.Equal(0, new Quat(0, 0, 0, 1).toAngleAxis(axis));
+        Assert.Equal(new[] { 0f, 0f, 0f }, new[] { axis.x, axis.y, axis.z });
     }
 
     [Fact]

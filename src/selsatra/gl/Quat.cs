@@ -133,17 +133,19 @@ namespace selsatra.gl
 			this.w = (float) System.Math.Cos((double) (m / (float)2));
 		}
 		/// <summary>
-		/// Log of a unit quaternion: pure vector part scaled by atan(|v|/w). It multiplies v by the
-		/// angle rather than by angle/|v|, so the result's length is the half-angle times |v|. With
-		/// w == 0 the angle is pi/2.
+		/// Log of a unit quaternion: pure vector part, the unit axis v/|v| scaled by the half-angle
+		/// atan(|v|/w). With w == 0 the angle is pi/2.
 		/// </summary>
 		public virtual void  logO()
 		{
 			float num = (float) System.Math.Sqrt((double) (this.x * this.x + this.y * this.y + this.z * this.z));
+			float num2 = num;
 			if (this.w != (float)0)
 				num = (float) System.Math.Atan((double) (num / this.w));
 			else
 				num = 1.5707964f;
+			if (num2 != (float)0)
+				num /= num2;
 			this.w = (float)0;
 			this.x *= num;
 			this.y *= num;
@@ -306,8 +308,8 @@ namespace selsatra.gl
 			}
 		}
 		/// <summary>
-		/// Writes the unit axis into a and returns the full angle. For the identity, sin(0) is 0
-		/// and the axis divides by zero.
+		/// Writes the unit axis into a and returns the full angle. For the identity, sin(0) is 0,
+		/// so the axis is divided by 1 instead and comes out zero.
 		/// </summary>
 		public virtual float toAngleAxis(Vector3f a)
 		{
@@ -315,6 +317,8 @@ namespace selsatra.gl
 			quat.unitO();
 			double num = System.Math.Acos((double) quat.w);
 			float num2 = (float) System.Math.Sin(num);
+			if (num2 == (float)0)
+				num2 = (float)1;
 			a.x = quat.x / num2;
 			a.y = quat.y / num2;
 			a.z = quat.z / num2;
