@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using selnovio.opengl;
 using Xunit;
 
@@ -144,6 +145,11 @@ public class GLUTests
             Assert.Equal(0, At(frame, 0.9, 0.9));
         }
         Assert.InRange(GLThread.LitPixels(lines), 1, GLThread.LitPixels(sphere) / 4);
+        // Three stacks have latitude loops at a third and two thirds of the way down, z = 0.125
+        // and -0.125; both cross the column x = 0.1, where no meridian runs.
+        byte[] loops = Draw(GLU.GLU_LINE, quad => glu.gluSphere(quad, 0.25, 4, 3));
+        foreach (double z in new[] { 0.125, -0.125 })
+            Assert.Contains(Enumerable.Range(-8, 17), k => At(loops, 0.1, z + k / 240.0) == 255);
     }
 
     private class Tolerance : System.Collections.Generic.IEqualityComparer<double>

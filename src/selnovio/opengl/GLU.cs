@@ -224,7 +224,7 @@ namespace selnovio.opengl
 			{
 				// Line and silhouette styles draw the same latitude loops and meridians; only the
 				// interior latitudes get loops.
-				for (i = 1; i < stacks - 1; i++)
+				for (i = 1; i < stacks; i++)
 				{
 					phi = (float) (i * dp);
 					GL.glBegin(2);
@@ -483,7 +483,7 @@ namespace selnovio.opengl
 		{
 			double[] i = adjoint44(m);
 			// The determinant is taken of the adjugate, not of m. A zero value yields null, and
-			// callers then dereference it.
+			// gluUnProject then returns false.
 			double det = det44(i[0], i[1], i[2], i[3], i[4], i[5], i[6], i[7], i[8], i[9], i[10], i[11], i[12], i[13], i[14], i[15]);
 			if (det != 0)
 			{
@@ -657,6 +657,8 @@ namespace selnovio.opengl
 			// Row-major product model*proj of column-ordered arrays, which is proj x model.
 			finalMatrix = mulMatrix44(model, proj);
 			invMatrix = inverseMatrix44(finalMatrix);
+			if (invMatrix == null)
+				return false;
 			outV = mulMatrix41(invMatrix, inV);
 			
 			x[0] = outV[0] / outV[3];
