@@ -26,6 +26,28 @@ public class NativeTests
             return GLThread.ReadFrame();
         });
         Assert.Equal(new byte[] { 255, 0, 0, 255 }, frame[..4]);
+        // The arrays that the pointer calls set are read at the draw, after a compacting collection
+        // and with what was written into them since.
+        byte[] drawn = GLThread.Run(() =>
+        {
+            float[] corners = { -1, -1, 3, -1, -1, 3 };
+            sbyte[] vertices = new sbyte[corners.Length * 4];
+            GL.glMatrixMode(GL.GL_PROJECTION);
+            GL.glLoadIdentity();
+            GL.glMatrixMode(GL.GL_MODELVIEW);
+            GL.glLoadIdentity();
+            GL.glEnableClientState(0x8074);
+            GL.glEnableClientState(0x8076);
+            GL.glVertexPointer(2, 0x1406, 0, vertices);
+            GL.glColorPointer(3, 0x1406, 0, new float[] { 0, 1, 0, 0, 1, 0, 0, 1, 0 });
+            GC.Collect(2, GCCollectionMode.Forced, true, true);
+            Buffer.BlockCopy(corners, 0, vertices, 0, vertices.Length);
+            GL.glDrawArrays(4, 0, 3);
+            GL.glDisableClientState(0x8074);
+            GL.glDisableClientState(0x8076);
+            return GLThread.ReadFrame();
+        });
+        Assert.Equal(new byte[] { 0, 255, 0, 255 }, drawn[..4]);
         SpinWait.SpinUntil(() => Volatile.Read(ref GLThread.displayed) > before, 5000);
         Assert.True(Volatile.Read(ref GLThread.displayed) > before, "the display callback ran");
     }
@@ -50,6 +72,7 @@ public class NativeTests
         Thread.Sleep(200);
         Assert.InRange(timer.currentTimeMillis() - start, 200, 900);
         Assert.InRange(new HiresTimer(true).currentTimeMillis() - DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(), -100, 100);
+        Assert.InRange(new HiresTimer(false).currentTimeMillis() - timer.currentTimeMillis(), 0, 100);
     }
 
     [Fact]

@@ -205,7 +205,7 @@ private static extern void glCallListsNative(int n,int type,[MarshalAs(Unmanaged
 [DllImport("opengl32.dll",EntryPoint="glNormalPointer",CharSet=CharSet.Ansi)]
 [JavaFlags(33034)]
 [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-private static extern void glNormalPointerNative(int type,int stride,[MarshalAs(UnmanagedType.AsAny)]object pointer);
+private static extern void glNormalPointerNative(int type,int stride,IntPtr pointer);
 [DllImport("opengl32.dll",EntryPoint="glDrawElements",CharSet=CharSet.Ansi)]
 [JavaFlags(33034)]
 [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
@@ -219,8 +219,9 @@ private static extern void glDrawElementsNative(int mode,int count,int type,[Mar
 [JavaFlags(265)]public static extern void glNewList(int list,int mode);
 [DllImport("opengl32.dll",CharSet=CharSet.Ansi)]
 [JavaFlags(265)]public static extern void glVertex4sv([In,Out]short[] v);
-[DllImport("opengl32.dll",CharSet=CharSet.Ansi)]
-[JavaFlags(265)]public static extern void glVertexPointer(int size,int type,int stride,[In,Out]sbyte[] pointer);
+[DllImport("opengl32.dll",EntryPoint="glVertexPointer",CharSet=CharSet.Ansi)]
+[JavaFlags(33034)]
+private static extern void glVertexPointerNative(int size,int type,int stride,IntPtr pointer);
 [DllImport("opengl32.dll",CharSet=CharSet.Ansi)]
 [JavaFlags(265)]public static extern void glFogi(int pname,int param);
 [DllImport("opengl32.dll",CharSet=CharSet.Ansi)]
@@ -276,15 +277,15 @@ private static extern void glGetPointervNative(int pname,[MarshalAs(UnmanagedTyp
 [DllImport("opengl32.dll",EntryPoint="glEdgeFlagPointer",CharSet=CharSet.Ansi)]
 [JavaFlags(33034)]
 [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-private static extern void glEdgeFlagPointerNative(int stride,[MarshalAs(UnmanagedType.AsAny)]object pointer);
+private static extern void glEdgeFlagPointerNative(int stride,IntPtr pointer);
 [DllImport("opengl32.dll",EntryPoint="glIndexPointer",CharSet=CharSet.Ansi)]
 [JavaFlags(33034)]
 [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-private static extern void glIndexPointerNative(int type,int stride,[MarshalAs(UnmanagedType.AsAny)]object pointer);
+private static extern void glIndexPointerNative(int type,int stride,IntPtr pointer);
 [DllImport("opengl32.dll",EntryPoint="glTexCoordPointer",CharSet=CharSet.Ansi)]
 [JavaFlags(33034)]
 [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-private static extern void glTexCoordPointerNative(int size,int type,int stride,[MarshalAs(UnmanagedType.AsAny)]object pointer);
+private static extern void glTexCoordPointerNative(int size,int type,int stride,IntPtr pointer);
 [DllImport("opengl32.dll",CharSet=CharSet.Ansi)]
 [JavaFlags(265)]public static extern void glEvalMesh2(int mode,int i1,int i2,int j1,int j2);
 [DllImport("opengl32.dll",CharSet=CharSet.Ansi)]
@@ -547,7 +548,7 @@ private static extern void glTexCoordPointerNative(int size,int type,int stride,
 [DllImport("opengl32.dll",EntryPoint="glInterleavedArrays",CharSet=CharSet.Ansi)]
 [JavaFlags(33034)]
 [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-private static extern void glInterleavedArraysNative(int format,int stride,[MarshalAs(UnmanagedType.AsAny)]object pointer);
+private static extern void glInterleavedArraysNative(int format,int stride,IntPtr pointer);
 [DllImport("opengl32.dll",CharSet=CharSet.Ansi)]
 [JavaFlags(265)]public static extern void glEdgeFlag(bool flag);
 [DllImport("opengl32.dll",CharSet=CharSet.Ansi)]
@@ -679,7 +680,7 @@ private static extern void glInterleavedArraysNative(int format,int stride,[Mars
 [DllImport("opengl32.dll",EntryPoint="glColorPointer",CharSet=CharSet.Ansi)]
 [JavaFlags(33034)]
 [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-private static extern void glColorPointerNative(int size,int type,int stride,[MarshalAs(UnmanagedType.AsAny)]object pointer);
+private static extern void glColorPointerNative(int size,int type,int stride,IntPtr pointer);
 [DllImport("opengl32.dll",CharSet=CharSet.Ansi)]
 [JavaFlags(265)]public static extern void glColor4sv([In,Out]short[] v);
 [DllImport("opengl32.dll",CharSet=CharSet.Ansi)]
@@ -812,12 +813,23 @@ glCallListsNative(n,type,marshalled);
 com.ms.vjsharp.@struct.JavaStructMarshalHelper.marshalPInvokeObjectFromUrt(lists);
 }
 /// <summary>
-/// The pointer helpers pass a converted copy for the duration of this call only. The array set here
-/// is read later, by glDrawArrays, glDrawElements or glArrayElement.
+/// GL reads the array that a pointer call sets later, at glDrawArrays, glDrawElements or
+/// glArrayElement, so pin keeps it pinned in place until the same call sets another array.
 /// </summary>
+private static readonly System.Collections.Generic.Dictionary<string,GCHandle> pinned=new System.Collections.Generic.Dictionary<string,GCHandle>();
+private static IntPtr pin(string call,object array) {
+if (pinned.TryGetValue(call,out GCHandle old))
+old.Free();
+GCHandle handle=GCHandle.Alloc(array,GCHandleType.Pinned);
+pinned[call]=handle;
+return handle.AddrOfPinnedObject();
+}
+[JavaFlags(265)]public static void glVertexPointer(int size,int type,int stride,sbyte[] pointer) {
+glVertexPointerNative(size,type,stride,pin(nameof(glVertexPointer),pointer));
+}
 [JavaFlags(265)]public static void glNormalPointer(int type,int stride,java.lang.Object pointer) {
 object marshalled = com.ms.vjsharp.@struct.JavaStructMarshalHelper.marshalPInvokeObjectToUrt(pointer);
-glNormalPointerNative(type,stride,marshalled);
+glNormalPointerNative(type,stride,pin(nameof(glNormalPointer),marshalled));
 com.ms.vjsharp.@struct.JavaStructMarshalHelper.marshalPInvokeObjectFromUrt(pointer);
 }
 [JavaFlags(265)]public static void glDrawElements(int mode,int count,int type,java.lang.Object indices) {
@@ -834,17 +846,17 @@ com.ms.vjsharp.@struct.JavaStructMarshalHelper.marshalPInvokeObjectFromUrt(value
 }
 [JavaFlags(265)]public static void glEdgeFlagPointer(int stride,java.lang.Object pointer) {
 object marshalled = com.ms.vjsharp.@struct.JavaStructMarshalHelper.marshalPInvokeObjectToUrt(pointer);
-glEdgeFlagPointerNative(stride,marshalled);
+glEdgeFlagPointerNative(stride,pin(nameof(glEdgeFlagPointer),marshalled));
 com.ms.vjsharp.@struct.JavaStructMarshalHelper.marshalPInvokeObjectFromUrt(pointer);
 }
 [JavaFlags(265)]public static void glIndexPointer(int type,int stride,java.lang.Object pointer) {
 object marshalled = com.ms.vjsharp.@struct.JavaStructMarshalHelper.marshalPInvokeObjectToUrt(pointer);
-glIndexPointerNative(type,stride,marshalled);
+glIndexPointerNative(type,stride,pin(nameof(glIndexPointer),marshalled));
 com.ms.vjsharp.@struct.JavaStructMarshalHelper.marshalPInvokeObjectFromUrt(pointer);
 }
 [JavaFlags(265)]public static void glTexCoordPointer(int size,int type,int stride,java.lang.Object pointer) {
 object marshalled = com.ms.vjsharp.@struct.JavaStructMarshalHelper.marshalPInvokeObjectToUrt(pointer);
-glTexCoordPointerNative(size,type,stride,marshalled);
+glTexCoordPointerNative(size,type,stride,pin(nameof(glTexCoordPointer),marshalled));
 com.ms.vjsharp.@struct.JavaStructMarshalHelper.marshalPInvokeObjectFromUrt(pointer);
 }
 /// <summary>
@@ -853,12 +865,12 @@ com.ms.vjsharp.@struct.JavaStructMarshalHelper.marshalPInvokeObjectFromUrt(point
 /// </summary>
 [JavaFlags(265)]public static void interleavedArrays(int format,int stride,java.lang.Object pointer) {
 object marshalled = com.ms.vjsharp.@struct.JavaStructMarshalHelper.marshalPInvokeObjectToUrt(pointer);
-glInterleavedArraysNative(format,stride,marshalled);
+glInterleavedArraysNative(format,stride,pin(nameof(interleavedArrays),marshalled));
 com.ms.vjsharp.@struct.JavaStructMarshalHelper.marshalPInvokeObjectFromUrt(pointer);
 }
 [JavaFlags(265)]public static void glColorPointer(int size,int type,int stride,java.lang.Object pointer) {
 object marshalled = com.ms.vjsharp.@struct.JavaStructMarshalHelper.marshalPInvokeObjectToUrt(pointer);
-glColorPointerNative(size,type,stride,marshalled);
+glColorPointerNative(size,type,stride,pin(nameof(glColorPointer),marshalled));
 com.ms.vjsharp.@struct.JavaStructMarshalHelper.marshalPInvokeObjectFromUrt(pointer);
 }
 }

@@ -43,10 +43,9 @@ namespace selnovio.util
 		/// resolution timers despite the fact that the hardware
 		/// might support high resolution timers.
 		/// </param>
-		public HiresTimer(bool b)
+		public HiresTimer(bool b) : this()
 		{
-			useLowres = false;
-			// The result is simply b.
+			// Low resolution when b asks for it, or when the counter cannot be used.
 			useLowres = useLowres || b;
 		}
 		
