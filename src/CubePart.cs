@@ -158,6 +158,7 @@ public class CubePart:DozenPart{
 				GL.glRotatef(3*seconds,0,1,0);
 				GL.glRotatef(4*seconds,0,0,1);
         GLUT.glutSolidCube(0.66);
+				seconds+=25;
 
 			}
 			GL.glPopMatrix();
