@@ -48,6 +48,21 @@ public class NativeTests
             return GLThread.ReadFrame();
         });
         Assert.Equal(new byte[] { 0, 255, 0, 255 }, drawn[..4]);
+        // So is the select buffer, which GL fills at the next glRenderMode.
+        int[] hits = null;
+        int selected = GLThread.Run(() =>
+        {
+            hits = new int[4];
+            GL.glSelectBuffer(hits.Length, hits);
+            GL.glRenderMode(0x1C02);
+            GL.glInitNames();
+            GL.glPushName(7);
+            GL.glRectf(-0.5f, -0.5f, 0.5f, 0.5f);
+            GC.Collect(2, GCCollectionMode.Forced, true, true);
+            return GL.glRenderMode(0x1C00);
+        });
+        Assert.Equal(1, selected);
+        Assert.Equal(7, hits[3]);
         SpinWait.SpinUntil(() => Volatile.Read(ref GLThread.displayed) > before, 5000);
         Assert.True(Volatile.Read(ref GLThread.displayed) > before, "the display callback ran");
     }

@@ -178,10 +178,15 @@ private static extern void glCallListsNative(int n,int type,[MarshalAs(Unmanaged
 [DllImport("opengl32.dll",CharSet=CharSet.Ansi)]
 [JavaFlags(265)]public static extern void glRasterPos4fv([In,Out]float[] v);
 /// <summary>
-/// Call this before glRenderMode(GL_SELECT). `size` must not exceed the length of `buffer`.
+/// Call this before glRenderMode(GL_SELECT). `size` must not exceed the length of `buffer`. GL
+/// writes the hits at the next glRenderMode, so the buffer stays pinned until another is set.
 /// </summary>
-[DllImport("opengl32.dll",CharSet=CharSet.Ansi)]
-[JavaFlags(265)]public static extern void glSelectBuffer(int size,[In,Out]int[] buffer);
+[JavaFlags(265)]public static void glSelectBuffer(int size,int[] buffer) {
+glSelectBufferNative(size,pin(nameof(glSelectBuffer),buffer));
+}
+[DllImport("opengl32.dll",EntryPoint="glSelectBuffer",CharSet=CharSet.Ansi)]
+[JavaFlags(33034)]
+private static extern void glSelectBufferNative(int size,IntPtr buffer);
 [DllImport("opengl32.dll",CharSet=CharSet.Ansi)]
 [JavaFlags(265)]public static extern void glTexCoord2fv([In,Out]float[] v);
 [DllImport("opengl32.dll",CharSet=CharSet.Ansi)]
@@ -597,10 +602,14 @@ private static extern void glInterleavedArraysNative(int format,int stride,IntPt
 [JavaFlags(265)]public static extern void glColor3d(double red,double green,double blue);
 /// <summary>
 /// Same rule as glSelectBuffer: call it before entering GL_FEEDBACK, and `size` must not exceed the
-/// length of `buffer`.
+/// length of `buffer`, which stays pinned until another is set.
 /// </summary>
-[DllImport("opengl32.dll",CharSet=CharSet.Ansi)]
-[JavaFlags(265)]public static extern void glFeedbackBuffer(int size,int type,[In,Out]float[] buffer);
+[JavaFlags(265)]public static void glFeedbackBuffer(int size,int type,float[] buffer) {
+glFeedbackBufferNative(size,type,pin(nameof(glFeedbackBuffer),buffer));
+}
+[DllImport("opengl32.dll",EntryPoint="glFeedbackBuffer",CharSet=CharSet.Ansi)]
+[JavaFlags(33034)]
+private static extern void glFeedbackBufferNative(int size,int type,IntPtr buffer);
 [DllImport("opengl32.dll",CharSet=CharSet.Ansi)]
 [JavaFlags(265)]public static extern void glPointSize(float size);
 [DllImport("opengl32.dll",CharSet=CharSet.Ansi)]
@@ -814,7 +823,8 @@ com.ms.vjsharp.@struct.JavaStructMarshalHelper.marshalPInvokeObjectFromUrt(lists
 }
 /// <summary>
 /// GL reads the array that a pointer call sets later, at glDrawArrays, glDrawElements or
-/// glArrayElement, so pin keeps it pinned in place until the same call sets another array.
+/// glArrayElement, so pin keeps it pinned in place until the same call sets another array; the
+/// select and feedback buffers likewise.
 /// </summary>
 private static readonly System.Collections.Generic.Dictionary<string,GCHandle> pinned=new System.Collections.Generic.Dictionary<string,GCHandle>();
 private static IntPtr pin(string call,object array) {
