@@ -26,7 +26,7 @@ public class DemoPartManager : java.lang.Object
     public long currentStart;
 
     [com.ms.vjsharp.cor.JavaFlags(0)]
-    public int hoax;
+    public int frameCount;
 
     [com.ms.vjsharp.cor.JavaFlags(0)]
     public Hashtable hash;
@@ -43,43 +43,18 @@ public class DemoPartManager : java.lang.Object
     {
         this.current = null;
         this.next = null;
-        this.hoax = 0;
+        this.frameCount = 0;
 
-        DemoPartManager demoPartManager = this;
-        HiresTimer hiresTimer = new HiresTimer();
-        demoPartManager.timer = hiresTimer;
+        this.timer = new HiresTimer();
+        this.parts = new Hashtable();
 
-        DemoPartManager demoPartManager2 = this;
-        Hashtable hashtable = new Hashtable();
-        demoPartManager2.parts = hashtable;
-
-        DemoPartManager demoPartManager3 = this;
-        WegoPart demoPart = new WegoPart();
-        demoPartManager3.addPart(demoPart, 0L);
-
-        DemoPartManager demoPartManager4 = this;
-        LinePart demoPart2 = new LinePart();
-        demoPartManager4.addPart(demoPart2, 23240L);
-
-        DemoPartManager demoPartManager5 = this;
-        FabrikPart demoPart3 = new FabrikPart();
-        demoPartManager5.addPart(demoPart3, 54160L);
-
-        DemoPartManager demoPartManager6 = this;
-        CubePart demoPart4 = new CubePart();
-        demoPartManager6.addPart(demoPart4, 84300L);
-
-        DemoPartManager demoPartManager7 = this;
-        GridPart demoPart5 = new GridPart();
-        demoPartManager7.addPart(demoPart5, 119000L);
-
-        DemoPartManager demoPartManager8 = this;
-        BobPart demoPart6 = new BobPart();
-        demoPartManager8.addPart(demoPart6, 146000L);
-
-        DemoPartManager demoPartManager9 = this;
-        ExitPart demoPart7 = new ExitPart();
-        demoPartManager9.addPart(demoPart7, 184000L);
+        this.addPart(new WegoPart(), 0L);
+        this.addPart(new LinePart(), 23240L);
+        this.addPart(new FabrikPart(), 54160L);
+        this.addPart(new CubePart(), 84300L);
+        this.addPart(new GridPart(), 119000L);
+        this.addPart(new BobPart(), 146000L);
+        this.addPart(new ExitPart(), 184000L);
     }
 
     public virtual void prepare(Hashtable properties)
@@ -161,33 +136,33 @@ public class DemoPartManager : java.lang.Object
     {
         // Forces a garbage collection once every 256 frames; the counter wrapping past int range
         // keeps the pattern intact.
-        this.hoax++;
-        if ((this.hoax & 255) == 0)
+        this.frameCount++;
+        if ((this.frameCount & 255) == 0)
         {
             java.lang.System.gc();
         }
 
-        long num = this.timer.currentTimeMillis() - this.t0;
+        long elapsed = this.timer.currentTimeMillis() - this.t0;
         Enumeration enumeration = this.parts.keys();
-        Long @long = null;
-        long num2 = 0L;
+        Long latest = null;
+        long latestStart = 0L;
         while (enumeration.hasMoreElements())
         {
-            Long long2 = (Long)enumeration.nextElement();
-            long num3 = long2.longValue();
+            Long key = (Long)enumeration.nextElement();
+            long start = key.longValue();
             // Strictly less than the elapsed time, so the part keyed 0 is first chosen once at
             // least 1 ms has passed. Example: at 60000 ms the keys 0, 23240 and 54160 qualify and
             // 54160 wins.
-            if (num3 < num && num3 >= num2)
+            if (start < elapsed && start >= latestStart)
             {
-                num2 = num3;
-                @long = long2;
+                latestStart = start;
+                latest = key;
             }
         }
 
-        if (@long != null)
+        if (latest != null)
         {
-            DemoPart demoPart = (DemoPart)this.parts.get(@long);
+            DemoPart demoPart = (DemoPart)this.parts.get(latest);
             // A part starts only on the frame its slot is first selected; later frames fall
             // through to render.
             if (this.current != demoPart && demoPart != null)
@@ -204,26 +179,26 @@ public class DemoPartManager : java.lang.Object
                 this.current = demoPart;
                 // Saved in demo time so render gets seconds since this part began, e.g. 25000 ms
                 // now minus 23240 ms start gives 1.76.
-                this.currentStart = num;
+                this.currentStart = elapsed;
             }
         }
 
-        int num4 = 0;
+        bool running = false;
         if (this.current != null)
         {
             // The part's render result becomes the return value; false is the signal to stop.
-            num4 = this.current.render((num - this.currentStart) * 0.001f) ? 1 : 0;
+            running = this.current.render((elapsed - this.currentStart) * 0.001f);
         }
 
         try
         {
             Thread.sleep(1L);
         }
-        catch (InterruptedException _)
+        catch (InterruptedException)
         {
         }
 
-        return num4 != 0;
+        return running;
     }
 
     public virtual void init(Hashtable properties)
@@ -240,8 +215,6 @@ public class DemoPartManager : java.lang.Object
     /// </summary>
     public virtual void addPart(DemoPart part, long startTime)
     {
-        Hashtable hashtable = this.parts;
-        Long @long = new Long(startTime);
-        hashtable.put(@long, part);
+        this.parts.put(new Long(startTime), part);
     }
 }

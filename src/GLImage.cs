@@ -37,14 +37,13 @@ public partial class GLImage : java.lang.Object, ImageConsumer, ImageProducer
     /// </summary>
     public virtual void setHints(int hints)
     {
-        GLImage gLImage = this;
-        int num = this.imgw * this.imgh;
-        if (num < 0)
+        int size = this.imgw * this.imgh;
+        if (size < 0)
         {
             throw new NegativeArraySizeException();
         }
 
-        gLImage.pixels24 = new int[num];
+        this.pixels24 = new int[size];
     }
 
     public virtual int getFormat()
@@ -59,24 +58,24 @@ public partial class GLImage : java.lang.Object, ImageConsumer, ImageProducer
     /// </summary>
     public virtual sbyte[] getData()
     {
-        int num = this.pixels24.Length * 4;
-        if (num < 0)
+        int size = this.pixels24.Length * 4;
+        if (size < 0)
         {
             throw new NegativeArraySizeException();
         }
 
-        sbyte[] array = new sbyte[num];
-        int num2 = 0;
+        sbyte[] data = new sbyte[size];
+        int index = 0;
         for (int i = 0; i < this.pixels24.Length; i++)
         {
-            int num3 = this.pixels24[i];
-            array[num2++] = (sbyte)(num3 >> 16 & 255);
-            array[num2++] = (sbyte)(num3 >> 8 & 255);
-            array[num2++] = (sbyte)(num3 & 255);
-            array[num2++] = (sbyte)((int)((uint)num3 >> 24) & 255);
+            int pixel = this.pixels24[i];
+            data[index++] = (sbyte)(pixel >> 16 & 255);
+            data[index++] = (sbyte)(pixel >> 8 & 255);
+            data[index++] = (sbyte)(pixel & 255);
+            data[index++] = (sbyte)((uint)pixel >> 24);
         }
 
-        return array;
+        return data;
     }
 
     public virtual void requestTopDownLeftRightResend(ImageConsumer consumer)
@@ -90,18 +89,18 @@ public partial class GLImage : java.lang.Object, ImageConsumer, ImageProducer
     public virtual void build2DMipmap(GL gl, GLImage image)
     {
         GL.glTexImage2D(3553, 0, 4, image.getWidth(), image.getHeight(), 0, image.getFormat(), 5121, image.getData());
-        int num = 1;
+        int level = 1;
         do
         {
-            if (image.getWidth() >> num > 0)
+            if (image.getWidth() >> level > 0)
             {
-                GLImage gLImage = image.createMipmap(num);
-                GL.glTexImage2D(3553, num, 4, gLImage.getWidth(), gLImage.getHeight(), 0, gLImage.getFormat(), 5121, gLImage.getData());
+                GLImage mipmap = image.createMipmap(level);
+                GL.glTexImage2D(3553, level, 4, mipmap.getWidth(), mipmap.getHeight(), 0, mipmap.getFormat(), 5121, mipmap.getData());
             }
 
-            num++;
+            level++;
         }
-        while (num < 11);
+        while (level < 11);
     }
 
     /// <summary>
@@ -110,16 +109,16 @@ public partial class GLImage : java.lang.Object, ImageConsumer, ImageProducer
     /// </summary>
     public virtual void setPixels(int x, int y, int width, int height, ColorModel model, int[] pixels, int offset, int scanSize)
     {
-        int num = y * this.imgw + x;
+        int index = y * this.imgw + x;
         for (int i = 0; i < height; i++)
         {
             for (int j = 0; j < width; j++)
             {
-                this.pixels24[num + j] = model.getRGB(pixels[offset + j]);
+                this.pixels24[index + j] = model.getRGB(pixels[offset + j]);
             }
 
             offset += scanSize;
-            num += this.imgw;
+            index += this.imgw;
         }
     }
 
@@ -150,9 +149,8 @@ public partial class GLImage : java.lang.Object, ImageConsumer, ImageProducer
             return;
         }
         Toolkit.getDefaultToolkit().getColorModel();
-        ColorModel rGBdefault = ColorModel.getRGBdefault();
         this.theConsumer.setDimensions(this.imgw, this.imgh);
-        this.theConsumer.setColorModel(rGBdefault);
+        this.theConsumer.setColorModel(ColorModel.getRGBdefault());
         this.theConsumer.setHints(30);
         this.theConsumer.setPixels(0, 0, this.imgw, this.imgh, ColorModel.getRGBdefault(), this.pixels24, 0, this.imgw);
         this.theConsumer.imageComplete(3);
@@ -169,14 +167,12 @@ public partial class GLImage : java.lang.Object, ImageConsumer, ImageProducer
         this.completed = false;
         this.imgw = width;
         this.imgh = height;
-        GLImage gLImage = this;
-        int num = width * height;
         if (width * height < 0)
         {
             throw new NegativeArraySizeException();
         }
 
-        gLImage.pixels24 = new int[num];
+        this.pixels24 = new int[width * height];
     }
 
     /// <summary>
@@ -191,8 +187,7 @@ public partial class GLImage : java.lang.Object, ImageConsumer, ImageProducer
             FileInputStream fis = new FileInputStream(fileName);
             sbyte[] imagedata = this.fetch(fis);
             fis.close();
-            Toolkit defaultToolkit = Toolkit.getDefaultToolkit();
-            Image image = defaultToolkit.createImage(imagedata);
+            Image image = Toolkit.getDefaultToolkit().createImage(imagedata);
             this.startLoadImage(image);
         }
         catch (IOException e)
@@ -204,8 +199,7 @@ public partial class GLImage : java.lang.Object, ImageConsumer, ImageProducer
     public GLImage(URL url)
     {
         this.completed = false;
-        Toolkit defaultToolkit = Toolkit.getDefaultToolkit();
-        Image image = defaultToolkit.getImage(url);
+        Image image = Toolkit.getDefaultToolkit().getImage(url);
         this.startLoadImage(image);
     }
 
@@ -248,12 +242,9 @@ public partial class GLImage : java.lang.Object, ImageConsumer, ImageProducer
     public virtual GLImage createMipmap(int level)
     {
         AreaAveragingScaleFilter imageFilter = new AreaAveragingScaleFilter(this.imgw >> level, this.imgh >> level);
-        Toolkit defaultToolkit = Toolkit.getDefaultToolkit();
-        Toolkit toolkit = defaultToolkit;
         FilteredImageSource imageProducer = new FilteredImageSource(this, imageFilter);
-        Image image = toolkit.createImage(imageProducer);
-        GLImage gLImage = new GLImage(image);
-        return gLImage;
+        Image image = Toolkit.getDefaultToolkit().createImage(imageProducer);
+        return new GLImage(image);
     }
 
     public virtual void loadImage(Image image)
@@ -350,12 +341,12 @@ public partial class GLImage : java.lang.Object, ImageConsumer, ImageProducer
     /// </summary>
     public static void getTexture(GL gl, int texture, string fileName, bool repeat)
     {
-        GLImage gLImage = new GLImage(fileName);
-        gLImage.waitForImage();
+        GLImage image = new GLImage(fileName);
+        image.waitForImage();
         GL.glBindTexture(3553, texture);
         GL.glTexParameteri(3553, 10241, 9729);
         GL.glTexParameteri(3553, 10240, 9729);
-        GL.glTexImage2D(3553, 0, 4, gLImage.getWidth(), gLImage.getHeight(), 0, gLImage.getFormat(), 5121, gLImage.getData());
+        GL.glTexImage2D(3553, 0, 4, image.getWidth(), image.getHeight(), 0, image.getFormat(), 5121, image.getData());
         if (repeat)
         {
             GL.glTexParameteri(3553, 10242, 10497);

@@ -80,17 +80,13 @@ public class Matrix44 : java.lang.Object
 
     public Matrix44()
     {
-        Matrix44 matrix = this;
-        int num = 16;
-        matrix.m = new float[num];
+        this.m = new float[16];
         this.setIdentity();
     }
 
     public Matrix44(GL gl, int name)
     {
-        Matrix44 matrix = this;
-        int num = 16;
-        matrix.m = new float[num];
+        this.m = new float[16];
         this.get(gl, name);
     }
 
@@ -101,9 +97,8 @@ public class Matrix44 : java.lang.Object
     public static Matrix44 getProjMatrix(GL gl)
     {
         Matrix44 matrix = new Matrix44();
-        Matrix44 matrix2 = matrix;
-        matrix2.get(gl, 2983);
-        return matrix2;
+        matrix.get(gl, 2983);
+        return matrix;
     }
 
     [com.ms.vjsharp.cor.JavaFlags(0)]
@@ -119,30 +114,29 @@ public class Matrix44 : java.lang.Object
     public virtual void ryO(float angle)
     {
         // Sine and cosine are worked out once and shared by the three column updates.
-        float num = (float)java.lang.Math.sin(angle);
-        float num2 = (float)java.lang.Math.cos(angle);
+        float sin = (float)java.lang.Math.sin(angle);
+        float cos = (float)java.lang.Math.cos(angle);
         // Both new values come from the old pair before either is written, so the order of the two
         // stores does not change the result.
-        float num3 = this.m[0] * num2 + num * this.m[2];
-        float num4 = this.m[2] * num2 - num * this.m[0];
-        this.m[0] = num3;
-        this.m[2] = num4;
-        num3 = this.m[4] * num2 + num * this.m[6];
-        num4 = this.m[6] * num2 - num * this.m[4];
-        this.m[4] = num3;
-        this.m[6] = num4;
-        num3 = this.m[8] * num2 + num * this.m[10];
-        num4 = this.m[10] * num2 - num * this.m[8];
-        this.m[8] = num3;
-        this.m[10] = num4;
+        float a = this.m[0] * cos + sin * this.m[2];
+        float b = this.m[2] * cos - sin * this.m[0];
+        this.m[0] = a;
+        this.m[2] = b;
+        a = this.m[4] * cos + sin * this.m[6];
+        b = this.m[6] * cos - sin * this.m[4];
+        this.m[4] = a;
+        this.m[6] = b;
+        a = this.m[8] * cos + sin * this.m[10];
+        b = this.m[10] * cos - sin * this.m[8];
+        this.m[8] = a;
+        this.m[10] = b;
     }
 
     public static Matrix44 getTextureMatrix(GL gl)
     {
         Matrix44 matrix = new Matrix44();
-        Matrix44 matrix2 = matrix;
-        matrix2.get(gl, 2984);
-        return matrix2;
+        matrix.get(gl, 2984);
+        return matrix;
     }
 
     [com.ms.vjsharp.cor.JavaFlags(0)]
@@ -154,9 +148,8 @@ public class Matrix44 : java.lang.Object
     public static Matrix44 getModelMatrix(GL gl)
     {
         Matrix44 matrix = new Matrix44();
-        Matrix44 matrix2 = matrix;
-        matrix2.get(gl, 2982);
-        return matrix2;
+        matrix.get(gl, 2982);
+        return matrix;
     }
 
     /// <summary>
@@ -164,20 +157,20 @@ public class Matrix44 : java.lang.Object
     /// </summary>
     public virtual void rzO(float angle)
     {
-        float num = (float)java.lang.Math.sin(angle);
-        float num2 = (float)java.lang.Math.cos(angle);
-        float num3 = this.m[0] * num2 - num * this.m[1];
-        float num4 = this.m[1] * num2 + num * this.m[0];
-        this.m[0] = num3;
-        this.m[1] = num4;
-        num3 = this.m[4] * num2 - num * this.m[5];
-        num4 = this.m[5] * num2 + num * this.m[4];
-        this.m[4] = num3;
-        this.m[5] = num4;
-        num3 = this.m[8] * num2 - num * this.m[9];
-        num4 = this.m[9] * num2 + num * this.m[8];
-        this.m[8] = num3;
-        this.m[9] = num4;
+        float sin = (float)java.lang.Math.sin(angle);
+        float cos = (float)java.lang.Math.cos(angle);
+        float a = this.m[0] * cos - sin * this.m[1];
+        float b = this.m[1] * cos + sin * this.m[0];
+        this.m[0] = a;
+        this.m[1] = b;
+        a = this.m[4] * cos - sin * this.m[5];
+        b = this.m[5] * cos + sin * this.m[4];
+        this.m[4] = a;
+        this.m[5] = b;
+        a = this.m[8] * cos - sin * this.m[9];
+        b = this.m[9] * cos + sin * this.m[8];
+        this.m[8] = a;
+        this.m[9] = b;
     }
 
     [com.ms.vjsharp.cor.JavaFlags(0)]
@@ -195,19 +188,19 @@ public class Matrix44 : java.lang.Object
     /// </summary>
     public virtual void rxO(float angle)
     {
-        float num = (float)java.lang.Math.sin(angle);
-        float num2 = (float)java.lang.Math.cos(angle);
-        float num3 = this.m[1] * num2 - num * this.m[2];
-        float num4 = this.m[2] * num2 + num * this.m[1];
-        this.m[1] = num3;
-        this.m[2] = num4;
-        num3 = this.m[5] * num2 - num * this.m[6];
-        num4 = this.m[6] * num2 + num * this.m[5];
-        this.m[5] = num3;
-        this.m[6] = num4;
-        num3 = this.m[9] * num2 - num * this.m[10];
-        num4 = this.m[10] * num2 + num * this.m[9];
-        this.m[9] = num3;
-        this.m[10] = num4;
+        float sin = (float)java.lang.Math.sin(angle);
+        float cos = (float)java.lang.Math.cos(angle);
+        float a = this.m[1] * cos - sin * this.m[2];
+        float b = this.m[2] * cos + sin * this.m[1];
+        this.m[1] = a;
+        this.m[2] = b;
+        a = this.m[5] * cos - sin * this.m[6];
+        b = this.m[6] * cos + sin * this.m[5];
+        this.m[5] = a;
+        this.m[6] = b;
+        a = this.m[9] * cos - sin * this.m[10];
+        b = this.m[10] * cos + sin * this.m[9];
+        this.m[9] = a;
+        this.m[10] = b;
     }
 }

@@ -60,9 +60,7 @@ namespace selnovio
             MP3Player.init();
             MP3Player.player = this;
             java.lang.System.runFinalizersOnExit(true);
-            MP3Player mp3Player = this;
-            Thread thread = new Thread(this);
-            mp3Player.thread = thread;
+            this.thread = new Thread(this);
         }
 
         /// <summary>
@@ -71,9 +69,7 @@ namespace selnovio
         /// </summary>
         public static int play(InputStream stream)
         {
-            MP3Player mp3Player = player;
-            int num = 16384;
-            mp3Player.mp3buffer = new sbyte[num];
+            player.mp3buffer = new sbyte[16384];
             player.@is = stream;
             player.thread.start();
             return 0;
@@ -97,22 +93,22 @@ namespace selnovio
             {
                 while (this.thread != null)
                 {
-                    int num = 0;
-                    int num2 = this.@is.read(this.mp3buffer);
+                    int status = 0;
+                    int length = this.@is.read(this.mp3buffer);
                     // End of input leaves the loop and closes the decoder; an IOException skips
                     // the close.
-                    if (num2 == -1)
+                    if (length == -1)
                     {
                         break;
                     }
 
-                    MP3Player.feed(this.mp3buffer, num2);
+                    MP3Player.feed(this.mp3buffer, length);
                     do
                     {
-                        num = MP3Player.playLib();
+                        status = MP3Player.playLib();
                         Thread.@yield();
                     }
-                    while (num == 0 || num == -600);
+                    while (status == 0 || status == -600);
                 }
                 java.lang.System.err.println("end of stream");
                 MP3Player.close();

@@ -40,7 +40,7 @@ namespace selnovio.opengl
 		/// </summary>
 		private double[] mulMatrix44(double[] a, double[] b)
 		{
-			int i0, j0;
+			int i0;
 			double[] mul = new double[16];
 			for (int i = 0; i < 4; i++)
 			{

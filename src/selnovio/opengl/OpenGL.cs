@@ -6,22 +6,19 @@ namespace selnovio.opengl
 		public OpenGL() {}
 		public static GLU createGLU(GL gl) 
 		{
-			GLU glWrap = new GLU(gl);
-			return glWrap;
+			return new GLU(gl);
 		}
 
 		/// <summary>
 		/// The gl argument is not passed to the GLUT object.
 		/// </summary>
 		public static GLUT createGLUT(GL gl) {
-			GLUT glutWrap = new GLUT();
-			return glutWrap;
+			return new GLUT();
 		}
 
 		public static GL createGLContext()
 		{
-			GL glWrap = new GL();
-			return glWrap;
+			return new GL();
 		}
 	}
 }

@@ -15,7 +15,7 @@ namespace selsatra.gl
 		{
 			// Works on a copy so this matrix is left unchanged; the same copy-then-mutate pattern
 			// is used by every method here that returns a new matrix.
-			Matrix33d temp = temp = new Matrix33d(this);
+			Matrix33d temp = new Matrix33d(this);
 			temp.normalizeO();
 			return temp;
 		}
@@ -45,7 +45,7 @@ namespace selsatra.gl
 		public virtual selsatra.gl.Matrix33d rz(double a)
 		{
 			// Rotates a copy; the receiver keeps its values.
-			Matrix33d temp = temp = new Matrix33d(this);
+			Matrix33d temp = new Matrix33d(this);
 			temp.rzO(a);
 			return temp;
 		}
@@ -200,7 +200,7 @@ namespace selsatra.gl
 			// toward zero, so -0.99999 prints as -0.9999.
 			System.Double tal = 10000;
 			System.String temp;
-			temp = temp = "";
+			temp = "";
 			System.String s;
 			s = new java.lang.StringBuffer().append(temp).append(Utilities.doubleToInt(m11 * tal) / tal).append("\t").append(Utilities.doubleToInt(m12 * tal) / tal).append("\t").append(Utilities.doubleToInt(m13 * tal) / tal).append("\t \\ X\n").toString();
 			System.String s1;
@@ -427,7 +427,7 @@ namespace selsatra.gl
 		/// </seealso>
 		public virtual Matrix33d rx(double a)
 		{
-			Matrix33d temp = temp = new Matrix33d(this);
+			Matrix33d temp = new Matrix33d(this);
 			temp.rxO(a);
 			return temp;
 		}
@@ -436,7 +436,7 @@ namespace selsatra.gl
 		[JavaFlags(17)]
 		public selsatra.gl.Matrix33d mul(double a)
 		{
-			Matrix33d temp = temp = new Matrix33d(this);
+			Matrix33d temp = new Matrix33d(this);
 			temp.mulO(a);
 			return temp;
 		}
@@ -446,7 +446,7 @@ namespace selsatra.gl
 		public Vector3d mul(Vector3d v)
 		{
 			// Works on a copy of v; v itself is left unchanged.
-			Vector3d temp = temp = new Vector3d(v);
+			Vector3d temp = new Vector3d(v);
 			mulO(temp);
 			return temp;
 		}
@@ -457,7 +457,7 @@ namespace selsatra.gl
 		{
 			// Product is this times B, in that order. Matrix multiplication is not commutative, so
 			// swapping the operands gives a different result.
-			Matrix33d temp = temp = new Matrix33d(this);
+			Matrix33d temp = new Matrix33d(this);
 			temp.mulO(B);
 			return temp;
 		}
@@ -465,7 +465,7 @@ namespace selsatra.gl
 		/// </seealso>
 		public virtual Matrix33d ry(double a)
 		{
-			Matrix33d temp = temp = new Matrix33d(this);
+			Matrix33d temp = new Matrix33d(this);
 			temp.ryO(a);
 			return temp;
 		}

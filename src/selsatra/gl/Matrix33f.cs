@@ -29,7 +29,7 @@ namespace selsatra.gl
 		/// </seealso>
 		public virtual Matrix33f normalize()
 		{
-			Matrix33f temp = temp = new Matrix33f(this);
+			Matrix33f temp = new Matrix33f(this);
 			temp.normalizeO();
 			return temp;
 		}
@@ -57,7 +57,7 @@ namespace selsatra.gl
 		/// </seealso>
 		public virtual selsatra.gl.Matrix33f rz(float a)
 		{
-			Matrix33f temp = temp = new Matrix33f(this);
+			Matrix33f temp = new Matrix33f(this);
 			temp.rzO(a);
 			return temp;
 		}
@@ -80,7 +80,7 @@ namespace selsatra.gl
 		/// </summary>
 		public virtual selsatra.gl.Matrix33f mulCols(Vector3f u)
 		{
-			Matrix33f temp = temp = new Matrix33f(this);
+			Matrix33f temp = new Matrix33f(this);
 			temp.mulColsO(u);
 			return temp;
 		}
@@ -232,7 +232,7 @@ namespace selsatra.gl
 			// dividing back, so four decimals are shown with truncation toward zero.
 			System.Double tal = 10000;
 			System.String temp;
-			temp = temp = "";
+			temp = "";
 			System.String s;
 			s = new java.lang.StringBuffer().append(temp).append(Utilities.doubleToInt(m11 * tal) / tal).append("\t").append(Utilities.doubleToInt(m12 * tal) / tal).append("\t").append(Utilities.doubleToInt(m13 * tal) / tal).append("\t \\ X\n").toString();
 			System.String s1;
@@ -360,7 +360,7 @@ namespace selsatra.gl
 		/// </summary>
 		public virtual selsatra.gl.Matrix33f mulRows(Vector3f u)
 		{
-			Matrix33f temp = temp = new Matrix33f(this);
+			Matrix33f temp = new Matrix33f(this);
 			temp.mulRowsO(u);
 			return temp;
 		}
@@ -464,7 +464,7 @@ namespace selsatra.gl
 		/// </seealso>
 		public virtual Matrix33f rx(float a)
 		{
-			Matrix33f temp = temp = new Matrix33f(this);
+			Matrix33f temp = new Matrix33f(this);
 			temp.rxO(a);
 			return temp;
 		}
@@ -473,7 +473,7 @@ namespace selsatra.gl
 		[JavaFlags(17)]
 		public selsatra.gl.Matrix33f mul(float a)
 		{
-			Matrix33f temp = temp = new Matrix33f(this);
+			Matrix33f temp = new Matrix33f(this);
 			temp.mulO(a);
 			return temp;
 		}
@@ -483,7 +483,7 @@ namespace selsatra.gl
 		public Vector3f mul(Vector3f v)
 		{
 			// Multiplies a copy so the caller's vector keeps its values.
-			Vector3f temp = temp = new Vector3f(v);
+			Vector3f temp = new Vector3f(v);
 			mulO(temp);
 			return temp;
 		}
@@ -493,7 +493,7 @@ namespace selsatra.gl
 		public selsatra.gl.Matrix33f mul(Matrix33f B)
 		{
 			// The result is this times B; the operand order matters.
-			Matrix33f temp = temp = new Matrix33f(this);
+			Matrix33f temp = new Matrix33f(this);
 			temp.mulO(B);
 			return temp;
 		}
@@ -501,7 +501,7 @@ namespace selsatra.gl
 		/// </seealso>
 		public virtual Matrix33f ry(float a)
 		{
-			Matrix33f temp = temp = new Matrix33f(this);
+			Matrix33f temp = new Matrix33f(this);
 			temp.ryO(a);
 			return temp;
 		}

@@ -57,8 +57,7 @@ namespace selsatra.gl
 			this.a = w;
 			this.b = x;
 			this.c = y;
-			float[] arr1 = new float[]{z}; float[] tempAux_0 = arr1;
-			this.dataF = tempAux_0;
+			this.dataF = new float[]{z};
 		}
 
 		public SplineKey(float m,float w,float x,float y,float z,float aa)
@@ -67,8 +66,7 @@ namespace selsatra.gl
 			this.a = w;
 			this.b = x;
 			this.c = y;
-			float[] arr2 = new float[]{z, aa}; float[] tempAux_1 = arr2;
-			this.dataF = tempAux_1;
+			this.dataF = new float[]{z, aa};
 		}
 
 		public SplineKey(float m,float w,float x,float y,float z,float aa,float bw)
@@ -77,8 +75,7 @@ namespace selsatra.gl
 			this.a = w;
 			this.b = x;
 			this.c = y;
-			float[] arr3 = new float[]{z, aa, bw}; float[] tempAux_2 = arr3;
-			this.dataF = tempAux_2;
+			this.dataF = new float[]{z, aa, bw};
 		}
 
 		public SplineKey(float m,float w,float x,float y,float z,float aa,float bw,float bx)
@@ -87,8 +84,7 @@ namespace selsatra.gl
 			this.a = w;
 			this.b = x;
 			this.c = y;
-			float[] arr4 = new float[]{z, aa, bw, bx}; float[] tempAux_3 = arr4;
-			this.dataF = tempAux_3;
+			this.dataF = new float[]{z, aa, bw, bx};
 		}
 
 		/// <summary>
@@ -100,9 +96,7 @@ namespace selsatra.gl
 			this.a = w;
 			this.b = x;
 			this.c = y;
-			Quat[] tempAux_4 = new Quat[]{z};
-			Quat[] tempAux_5 = tempAux_4;
-			this.dataQ = tempAux_5;
+			this.dataQ = new Quat[]{z};
 		}
 		public SplineKey(float m,float w,float x,float y,Quat[] z)
 		{

@@ -10,7 +10,7 @@ namespace selsatra.gl
 		public sealed override System.String ToString()
 		{
 			System.Text.StringBuilder stringBuilder = new System.Text.StringBuilder();
-			return stringBuilder.Append("{").Append((System.Double) this.x).Append("; ").Append((System.Double) this.y).Append("} ").ToString();
+			return stringBuilder.Append("{").Append(this.x).Append("; ").Append(this.y).Append("} ").ToString();
 		}
 		public Vector2()
 		{
@@ -27,14 +27,14 @@ namespace selsatra.gl
 		/// </summary>
 		public static void  intersect4(Vector2 a,Vector2 b,Vector2 c,Vector2 m,Vector2 w)
 		{
-			double num = (b.y - a.y) / (b.x - a.x);
-			double num_2 = a.y - a.x * num;
-			double num3 = (m.y - c.y) / (m.x - c.x);
-			double num_4 = c.y - c.x * num3;
-			double num4 = (num_2 - num_4) / (num3 - num);
-			double num5 = a.y + (num4 - a.x) * num;
-			w.x = num4;
-			w.y = num5;
+			double slope1 = (b.y - a.y) / (b.x - a.x);
+			double offset1 = a.y - a.x * slope1;
+			double slope2 = (m.y - c.y) / (m.x - c.x);
+			double offset2 = c.y - c.x * slope2;
+			double x = (offset1 - offset2) / (slope2 - slope1);
+			double y = a.y + (x - a.x) * slope1;
+			w.x = x;
+			w.y = y;
 		}
 	}
 }
