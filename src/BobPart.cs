@@ -23,32 +23,32 @@ public class BobPart:DozenPart {
 	}
 
 	public override bool render(float currentTime){
-		GL.glMatrixMode(5889);
+		GL.glMatrixMode(GL.GL_PROJECTION);
 		GL.glLoadIdentity();
 
-		GL.glGetIntegerv(2978,viewport);
+		GL.glGetIntegerv(GL.GL_VIEWPORT,viewport);
 		int width=viewport[2],height=viewport[3];
 		glu.gluPerspective(120,1.0*width/height,0.5F,100);
-		GL.glMatrixMode(5888);
+		GL.glMatrixMode(GL.GL_MODELVIEW);
 		GL.glLoadIdentity();
 
 		GL.glDepthFunc(519);
 
 		glu.gluLookAt(0,0,(float)2.3,0,0,0,0,1,0);
 		GL.glRotated(currentTime*9,0,0,1);
-		GL.glEnable(3553);
-		GL.glEnable(3042);
+		GL.glEnable(GL.GL_TEXTURE_2D);
+		GL.glEnable(GL.GL_BLEND);
 		// The fade rises from 0 to 1 over the first second, e.g. 0.25 at t=0.25.
 		float dozefade=1-Math.Min(1,Math.Max(0,1-currentTime));
 		// The fade falls from 1 to 0 in the second after TT1, e.g. 0.5 at t=10.5.
 		float zoomfade=1-Math.Min(1,Math.Max(0,currentTime-BobPart.TT1));
 		float truefade=dozefade*zoomfade;
-		GL.glDisable(2896);
+		GL.glDisable(GL.GL_LIGHTING);
 		GL.glRotatef(currentTime*3,1,0,0);
 		GL.glRotatef(currentTime*5,0,1,0);
 		GL.glRotatef(currentTime*7,0,0,1);
-		GL.glBindTexture(3553,BobPart.TEX_TAKA);
-		GL.glBlendFunc(770,771);
+		GL.glBindTexture(GL.GL_TEXTURE_2D,BobPart.TEX_TAKA);
+		GL.glBlendFunc(GL.GL_SRC_ALPHA,GL.GL_ONE_MINUS_SRC_ALPHA);
 
 		// This is read once per frame and picks which spiral step is applied between particles.
 		bool first=currentTime<BobPart.TT1;
@@ -61,8 +61,8 @@ public class BobPart:DozenPart {
 		this.veramap();
 		// Additive blending (ONE, ONE) makes overlapping flares brighten rather than hide each
 		// other.
-		GL.glBlendFunc(1,1);
-		GL.glBindTexture(3553,BobPart.TEX_FLABA);
+		GL.glBlendFunc(GL.GL_ONE,GL.GL_ONE);
+		GL.glBindTexture(GL.GL_TEXTURE_2D,BobPart.TEX_FLABA);
 
 		GL.glScaled(0.2,0.2,0.2);
 		// The rotation after each glPopMatrix is outside the push/pop pair, so it adds up:
@@ -84,7 +84,7 @@ public class BobPart:DozenPart {
 			// Removing the rotation keeps the quad facing the camera, with only its position kept.
 			mat.setIdentityRotation();
 			mat.load(gl);
-			GL.glBegin(7);
+			GL.glBegin(GL.GL_QUADS);
 
 			float sz=0.35F;
 			GL.glTexCoord2f(0,1);
@@ -110,17 +110,17 @@ public class BobPart:DozenPart {
 	public override void veramap(){
 		// GL_OBJECT_LINEAR generation ties the texture to the sphere's own coordinates, so the
 		// texture turns with it.
-		GL.glTexGeni(8192,9472,9217);
-		GL.glTexGeni(8193,9472,9217);
-		GL.glTexGenfv(8192,9473,sPlane);
-		GL.glTexGenfv(8193,9473,tPlane);
+		GL.glTexGeni(GL.GL_S,GL.GL_TEXTURE_GEN_MODE,GL.GL_OBJECT_LINEAR);
+		GL.glTexGeni(GL.GL_T,GL.GL_TEXTURE_GEN_MODE,GL.GL_OBJECT_LINEAR);
+		GL.glTexGenfv(GL.GL_S,GL.GL_OBJECT_PLANE,sPlane);
+		GL.glTexGenfv(GL.GL_T,GL.GL_OBJECT_PLANE,tPlane);
 
-		GL.glEnable(3168);
-		GL.glEnable(3169);
+		GL.glEnable(GL.GL_TEXTURE_GEN_S);
+		GL.glEnable(GL.GL_TEXTURE_GEN_T);
 		// Radius 40 encloses the camera, so the inside of the sphere is seen as a background.
 		GLUT.glutSolidSphere(40,16,16);
-		GL.glDisable(3168);
-		GL.glDisable(3169);
+		GL.glDisable(GL.GL_TEXTURE_GEN_S);
+		GL.glDisable(GL.GL_TEXTURE_GEN_T);
 	}
 
 	public override void init(){

@@ -23,11 +23,11 @@ public class CubePart:DozenPart{
 		tex2.bind(gl,TEX_YELLOW2);
 
 		// GL_REPEAT lets the generated coordinates go past 0..1 and tile.
-		GL.glTexParameteri(3553,10242,10497);
-		GL.glTexParameteri(3553,10243,10497);
-		GL.glDepthFunc(515);
-		GL.glEnable(2929);
-		GL.glEnable(2896);
+		GL.glTexParameteri(GL.GL_TEXTURE_2D,GL.GL_TEXTURE_WRAP_S,GL.GL_REPEAT);
+		GL.glTexParameteri(GL.GL_TEXTURE_2D,GL.GL_TEXTURE_WRAP_T,GL.GL_REPEAT);
+		GL.glDepthFunc(GL.GL_LEQUAL);
+		GL.glEnable(GL.GL_DEPTH_TEST);
+		GL.glEnable(GL.GL_LIGHTING);
 
 		float[] buf={ 0,0,0,0 };
 		GL.glLightf(16384,5633,9f);
@@ -51,36 +51,36 @@ public class CubePart:DozenPart{
 		GL.glTexEnvi(8704,8960,8448);
 
 		GL.glEnable(2848);
-		GL.glClear(16640);
+		GL.glClear(GL.GL_COLOR_BUFFER_BIT | GL.GL_DEPTH_BUFFER_BIT);
 
 
 	}
 
 	public override bool render(float time) /*3D RENDER PART*/{
-		GL.glMatrixMode(5889);
+		GL.glMatrixMode(GL.GL_PROJECTION);
 		GL.glLoadIdentity();
 
-		GL.glGetIntegerv(2978,viewport);
+		GL.glGetIntegerv(GL.GL_VIEWPORT,viewport);
 		int width=viewport[2],height=viewport[3];
 		glu.gluPerspective(100,1.0*width/height,0.3F,100);
-		GL.glMatrixMode(5888);
+		GL.glMatrixMode(GL.GL_MODELVIEW);
 		GL.glLoadIdentity();
 
 		GL.glDepthFunc(519);
 		// Blend (ZERO, ONE_MINUS_SRC_ALPHA) with alpha 0.23 keeps 77% of the previous frame, which
 		// leaves fading trails.
-		GL.glBlendFunc(0,771);
+		GL.glBlendFunc(0,GL.GL_ONE_MINUS_SRC_ALPHA);
 		GL.glColor(1d,1d,1d,0.23);
 		float x2=-40;
 		float x3=40;
 		float y2=-40;
 		float y3=40;
 		float z=-1;
-		GL.glDisable(2896);
-		GL.glDisable(2929);
-		GL.glDisable(3553);
+		GL.glDisable(GL.GL_LIGHTING);
+		GL.glDisable(GL.GL_DEPTH_TEST);
+		GL.glDisable(GL.GL_TEXTURE_2D);
 
-		GL.glBegin(7);
+		GL.glBegin(GL.GL_QUADS);
 
 		GL.glVertex3f(x2,y3,z);
 		GL.glVertex3f(x3,y3,z);
@@ -96,17 +96,17 @@ public class CubePart:DozenPart{
 
 		glu.gluLookAt( (float)0,0, (float)2.3,0,0,0,0,1,0);
 		GL.glRotated(seconds*9,0,0,1);
-	    GL.glEnable(3553);
-	    GL.glEnable(2896);
+	    GL.glEnable(GL.GL_TEXTURE_2D);
+	    GL.glEnable(GL.GL_LIGHTING);
 
-		GL.glBlendFunc(1,1);
-		GL.glEnable(3042);
+		GL.glBlendFunc(GL.GL_ONE,GL.GL_ONE);
+		GL.glEnable(GL.GL_BLEND);
 
-		GL.glEnable(3168);
-		GL.glEnable(3169);
+		GL.glEnable(GL.GL_TEXTURE_GEN_S);
+		GL.glEnable(GL.GL_TEXTURE_GEN_T);
 	    // GL_EYE_LINEAR generation fixes the texture in view space, so the cubes move through it.
-	    GL.glTexGeni(8192,9472,9218);
-	    GL.glTexGeni(8193,9472,9218);
+	    GL.glTexGeni(GL.GL_S,GL.GL_TEXTURE_GEN_MODE,9218);
+	    GL.glTexGeni(GL.GL_T,GL.GL_TEXTURE_GEN_MODE,9218);
 	    int tex = 0;
 	    // tex is 0 before 14, 1 from 14 to before 26, and 2 from 26 on. Only phase 1 binds the
 	    // second texture.
@@ -114,10 +114,10 @@ public class CubePart:DozenPart{
 	    if (time >= 26) tex++;
 	    switch (tex) {
 	   case 1:
-	      GL.glBindTexture(3553, TEX_YELLOW2);
+	      GL.glBindTexture(GL.GL_TEXTURE_2D, TEX_YELLOW2);
 	      break;
 	   default:
-	      GL.glBindTexture(3553, TEX_YELLOW);
+	      GL.glBindTexture(GL.GL_TEXTURE_2D, TEX_YELLOW);
 	      break;
 	    }
 
@@ -164,8 +164,8 @@ public class CubePart:DozenPart{
 			GL.glPopMatrix();
 		}
 	}
-		GL.glDisable(3168);
-		GL.glDisable(3169);
+		GL.glDisable(GL.GL_TEXTURE_GEN_S);
+		GL.glDisable(GL.GL_TEXTURE_GEN_T);
 		return true;
 	}
 

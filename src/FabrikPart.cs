@@ -19,13 +19,13 @@ public class FabrikPart:DozenPart{
 		quad=glu.gluNewQuadric();
 		glu.gluQuadricNormals(quad,GLU.GLU_SMOOTH);
 
-		GL.glDisable(3042);
-		GL.glDisable(3553);
-		GL.glDisable(3168);
-		GL.glDisable(3169);
-		GL.glDepthFunc(515);
-		GL.glEnable(2929);
-		GL.glEnable(2896);
+		GL.glDisable(GL.GL_BLEND);
+		GL.glDisable(GL.GL_TEXTURE_2D);
+		GL.glDisable(GL.GL_TEXTURE_GEN_S);
+		GL.glDisable(GL.GL_TEXTURE_GEN_T);
+		GL.glDepthFunc(GL.GL_LEQUAL);
+		GL.glEnable(GL.GL_DEPTH_TEST);
+		GL.glEnable(GL.GL_LIGHTING);
 
 		float[] buf={ 0,4,14,0 };
 		GL.glLightfv(16384,4611,buf);
@@ -40,12 +40,12 @@ public class FabrikPart:DozenPart{
 
 	public override bool render(float time){
 		GL.glClearColor(0,0,0,0);
-		GL.glClear(16640);
-		GL.glMatrixMode(5889);
+		GL.glClear(GL.GL_COLOR_BUFFER_BIT | GL.GL_DEPTH_BUFFER_BIT);
+		GL.glMatrixMode(GL.GL_PROJECTION);
 		GL.glLoadIdentity();
-		GL.glGetIntegerv(2978,viewport);
+		GL.glGetIntegerv(GL.GL_VIEWPORT,viewport);
 		glu.gluPerspective(70,1.0*viewport[2]/viewport[3],0.5F,100);
-		GL.glMatrixMode(5888);
+		GL.glMatrixMode(GL.GL_MODELVIEW);
 		GL.glLoadIdentity();
 		// The camera swings slowly from side to side in front of the machinery.
 		glu.gluLookAt(6*Math.Sin(time*0.2),2,9,0,0,0,0,1,0);

@@ -88,14 +88,14 @@ public partial class GLImage : java.lang.Object, ImageConsumer, ImageProducer
     /// </summary>
     public virtual void build2DMipmap(GL gl, GLImage image)
     {
-        GL.glTexImage2D(3553, 0, 4, image.getWidth(), image.getHeight(), 0, image.getFormat(), 5121, image.getData());
+        GL.glTexImage2D(GL.GL_TEXTURE_2D, 0, 4, image.getWidth(), image.getHeight(), 0, image.getFormat(), 5121, image.getData());
         int level = 1;
         do
         {
             if (image.getWidth() >> level > 0)
             {
                 GLImage mipmap = image.createMipmap(level);
-                GL.glTexImage2D(3553, level, 4, mipmap.getWidth(), mipmap.getHeight(), 0, mipmap.getFormat(), 5121, mipmap.getData());
+                GL.glTexImage2D(GL.GL_TEXTURE_2D, level, 4, mipmap.getWidth(), mipmap.getHeight(), 0, mipmap.getFormat(), 5121, mipmap.getData());
             }
 
             level++;
@@ -221,18 +221,18 @@ public partial class GLImage : java.lang.Object, ImageConsumer, ImageProducer
     public virtual void bind(GL gl, int texture, bool repeat)
     {
         this.waitForImage();
-        GL.glBindTexture(3553, texture);
-        GL.glTexParameteri(3553, 10241, 9729);
-        GL.glTexParameteri(3553, 10240, 9729);
-        GL.glTexImage2D(3553, 0, 4, this.getWidth(), this.getHeight(), 0, this.getFormat(), 5121, this.getData());
+        GL.glBindTexture(GL.GL_TEXTURE_2D, texture);
+        GL.glTexParameteri(GL.GL_TEXTURE_2D, 10241, 9729);
+        GL.glTexParameteri(GL.GL_TEXTURE_2D, 10240, 9729);
+        GL.glTexImage2D(GL.GL_TEXTURE_2D, 0, 4, this.getWidth(), this.getHeight(), 0, this.getFormat(), 5121, this.getData());
         if (repeat)
         {
-            GL.glTexParameteri(3553, 10242, 10497);
-            GL.glTexParameteri(3553, 10243, 10497);
+            GL.glTexParameteri(GL.GL_TEXTURE_2D, GL.GL_TEXTURE_WRAP_S, GL.GL_REPEAT);
+            GL.glTexParameteri(GL.GL_TEXTURE_2D, GL.GL_TEXTURE_WRAP_T, GL.GL_REPEAT);
             return;
         }
-        GL.glTexParameteri(3553, 10242, 10496);
-        GL.glTexParameteri(3553, 10243, 10496);
+        GL.glTexParameteri(GL.GL_TEXTURE_2D, GL.GL_TEXTURE_WRAP_S, GL.GL_CLAMP);
+        GL.glTexParameteri(GL.GL_TEXTURE_2D, GL.GL_TEXTURE_WRAP_T, GL.GL_CLAMP);
     }
 
     /// <summary>
@@ -343,17 +343,17 @@ public partial class GLImage : java.lang.Object, ImageConsumer, ImageProducer
     {
         GLImage image = new GLImage(fileName);
         image.waitForImage();
-        GL.glBindTexture(3553, texture);
-        GL.glTexParameteri(3553, 10241, 9729);
-        GL.glTexParameteri(3553, 10240, 9729);
-        GL.glTexImage2D(3553, 0, 4, image.getWidth(), image.getHeight(), 0, image.getFormat(), 5121, image.getData());
+        GL.glBindTexture(GL.GL_TEXTURE_2D, texture);
+        GL.glTexParameteri(GL.GL_TEXTURE_2D, 10241, 9729);
+        GL.glTexParameteri(GL.GL_TEXTURE_2D, 10240, 9729);
+        GL.glTexImage2D(GL.GL_TEXTURE_2D, 0, 4, image.getWidth(), image.getHeight(), 0, image.getFormat(), 5121, image.getData());
         if (repeat)
         {
-            GL.glTexParameteri(3553, 10242, 10497);
-            GL.glTexParameteri(3553, 10243, 10497);
+            GL.glTexParameteri(GL.GL_TEXTURE_2D, GL.GL_TEXTURE_WRAP_S, GL.GL_REPEAT);
+            GL.glTexParameteri(GL.GL_TEXTURE_2D, GL.GL_TEXTURE_WRAP_T, GL.GL_REPEAT);
             return;
         }
-        GL.glTexParameteri(3553, 10242, 10496);
-        GL.glTexParameteri(3553, 10243, 10496);
+        GL.glTexParameteri(GL.GL_TEXTURE_2D, GL.GL_TEXTURE_WRAP_S, GL.GL_CLAMP);
+        GL.glTexParameteri(GL.GL_TEXTURE_2D, GL.GL_TEXTURE_WRAP_T, GL.GL_CLAMP);
     }
 }

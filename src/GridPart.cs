@@ -14,25 +14,25 @@ public class GridPart:DozenPart{
 	}
 
 	public override void prepare(){
-		GL.glDisable(2896);
-		GL.glDisable(2929);
-		GL.glDisable(3553);
-		GL.glDisable(3168);
-		GL.glDisable(3169);
-		GL.glEnable(3042);
+		GL.glDisable(GL.GL_LIGHTING);
+		GL.glDisable(GL.GL_DEPTH_TEST);
+		GL.glDisable(GL.GL_TEXTURE_2D);
+		GL.glDisable(GL.GL_TEXTURE_GEN_S);
+		GL.glDisable(GL.GL_TEXTURE_GEN_T);
+		GL.glEnable(GL.GL_BLEND);
 		// (SRC_ALPHA, ONE): where lines cross they brighten.
-		GL.glBlendFunc(770,1);
+		GL.glBlendFunc(GL.GL_SRC_ALPHA,GL.GL_ONE);
 		GL.glLineWidth(2);
 	}
 
 	public override bool render(float time){
 		GL.glClearColor(0,0,0,0);
-		GL.glClear(16640);
-		GL.glMatrixMode(5889);
+		GL.glClear(GL.GL_COLOR_BUFFER_BIT | GL.GL_DEPTH_BUFFER_BIT);
+		GL.glMatrixMode(GL.GL_PROJECTION);
 		GL.glLoadIdentity();
-		GL.glGetIntegerv(2978,viewport);
+		GL.glGetIntegerv(GL.GL_VIEWPORT,viewport);
 		glu.gluPerspective(60,1.0*viewport[2]/viewport[3],0.5F,100);
-		GL.glMatrixMode(5888);
+		GL.glMatrixMode(GL.GL_MODELVIEW);
 		GL.glLoadIdentity();
 		glu.gluLookAt(0,6,11,0,0,0,0,1,0);
 		GL.glRotatef(time*5,0,1,0);
@@ -41,7 +41,7 @@ public class GridPart:DozenPart{
 		// same N+1 by N+1 points, 0.5 apart.
 		for (int pass=0; pass<2; pass++) {
 			for (int i=0; i<=N; i++) {
-				GL.glBegin(3);
+				GL.glBegin(GL.GL_LINE_STRIP);
 				for (int j=0; j<=N; j++) {
 					float x=((pass==0 ? j : i)-N/2f)*0.5f;
 					float z=((pass==0 ? i : j)-N/2f)*0.5f;

@@ -148,7 +148,7 @@ public class Matrix44 : java.lang.Object
     public static Matrix44 getModelMatrix(GL gl)
     {
         Matrix44 matrix = new Matrix44();
-        matrix.get(gl, 2982);
+        matrix.get(gl, GL.GL_MODELVIEW_MATRIX);
         return matrix;
     }
 

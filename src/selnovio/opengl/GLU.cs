@@ -246,7 +246,7 @@ namespace selnovio.opengl
 				for (i = 0; i < slices; i++)
 				{
 					theta = (float) (i * dt);
-					GL.glBegin(3);
+					GL.glBegin(GL.GL_LINE_STRIP);
 					int j;
 					// Each meridian runs pole to pole, j from 0 to stacks inclusive.
 					for (j = 0; j <= stacks; j++)
