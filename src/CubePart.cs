@@ -121,31 +121,31 @@ public class CubePart:DozenPart{
 	      break;
 	    }
 
-		for(int y112=0;y112<12;y112++) {
+		for(int y1=0;y1<12;y1++) {
 		for(int x1=0;x1<14;x1++) {
 			GL.glPushMatrix();
 			// Position cube
 			float ch=0;
 			switch(tex)
 			{
-				case 0: ch=(float)(Math.Sin(y112*0.7+seconds*3)*Math.Cos(x1*0.93+seconds*1.9)*0.5); break;
-				case 1: ch=(float)Math.Sin(y112*(x1+1)*0.05+seconds*0.2); break;
-				case 2: ch=(float)Math.Sin((y112*y112+x1*x1)*0.1+seconds); break;
+				case 0: ch=(float)(Math.Sin(y1*0.7+seconds*3)*Math.Cos(x1*0.93+seconds*1.9)*0.5); break;
+				case 1: ch=(float)Math.Sin(y1*(x1+1)*0.05+seconds*0.2); break;
+				case 2: ch=(float)Math.Sin((y1*y1+x1*x1)*0.1+seconds); break;
 			}
 			// The grid is 14 by 12 cubes, 0.5 apart. x runs from -3.5 to 3.0 and y from -3.0 to
 			// 2.5.
-			GL.glTranslatef( ((x1-7) * (float)0.5), ((y112-6) *0.5f),ch);
+			GL.glTranslatef( ((x1-7) *0.5f), ((y1-6) *0.5f),ch);
 
 			if (tex==0){
-				GL.glRotated((double) (-seconds*31),0,1,0);
+				GL.glRotated(-seconds*31,0,1,0);
 				GL.glRotatef(3*seconds,1,0,0);
 				GL.glRotatef(7*seconds,0,1,0);
 				GL.glRotatef(5*seconds,0,0,1);
 				GLUT.glutSolidCube(0.5);
 			} else if (tex==1){
-				GL.glRotated((double) (seconds+(double)Math.Sin(seconds*0.2)*x1*(y112+1)*9),0,0,1);
-				GL.glRotated((double) (Math.Sin(seconds*0.2+y112*2.3)*9),1,0,0);
-				GL.glRotated((double) (Math.Cos(seconds*0.1+x1*2.4)*9),0,1,0);
+				GL.glRotated(seconds+Math.Sin(seconds*0.2)*x1*(y1+1)*9,0,0,1);
+				GL.glRotated(Math.Sin(seconds*0.2+y1*2.3)*9,1,0,0);
+				GL.glRotated(Math.Cos(seconds*0.1+x1*2.4)*9,0,1,0);
 				GL.glRotatef(3*seconds,1,0,0);
 				GL.glRotatef(7*seconds,0,1,0);
 				GL.glRotatef(5*seconds,0,0,1);
@@ -153,7 +153,7 @@ public class CubePart:DozenPart{
 			} else {
 
 				seconds-=25;
-				GL.glRotated((double) (ch*90+seconds),0,0,1);
+				GL.glRotated(ch*90+seconds,0,0,1);
 				GL.glRotatef(2*seconds,1,0,0);
 				GL.glRotatef(3*seconds,0,1,0);
 				GL.glRotatef(4*seconds,0,0,1);

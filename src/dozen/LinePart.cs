@@ -125,7 +125,7 @@ namespace dozen
             GL.glGetIntegerv(GL.GL_VIEWPORT, viewport);
             double viewport_w = viewport[2];
             double viewport_h = viewport[3];
-            glu.gluPerspective(100, (double) 1*viewport_w/((double) viewport_h), 0.5, 100);
+            glu.gluPerspective(100, viewport_w/viewport_h, 0.5, 100);
 
             GL.glMatrixMode(GL.GL_MODELVIEW);
             GL.glLoadIdentity();
@@ -281,8 +281,8 @@ namespace dozen
                     float clicka = (float) (0.08 + 0.075 * Math.Sin(j + time * 0.1));
                     selsatra.dozen.Chase c = chase[j];
                     c.mulO(1 - clicka);
-                    selsatra.gl.Vector3f theta = tractor[target].mul(clicka);
-                    c.addO(theta);
+                    selsatra.gl.Vector3f step = tractor[target].mul(clicka);
+                    c.addO(step);
                 }
 
                 // Copying one triple to the right shifts the whole buffer by one position, so

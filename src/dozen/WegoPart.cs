@@ -52,7 +52,7 @@ namespace dozen
             GL.glGetIntegerv(GL.GL_VIEWPORT, viewport);
             double viewport_w = viewport[2];
             double viewport_h = viewport[3];
-            glu.gluPerspective(80, (double) 1*viewport_w/((double) viewport_h), 0.5, 60);
+            glu.gluPerspective(80, viewport_w/viewport_h, 0.5, 60);
 
             GL.glMatrixMode(GL.GL_MODELVIEW);
             GL.glLoadIdentity();

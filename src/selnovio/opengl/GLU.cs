@@ -545,15 +545,15 @@ namespace selnovio.opengl
 			}
 		}
 		
-		public virtual void  gluPerspective(double fovy, double aspect, double near_Renamed, double far_Renamed)
+		public virtual void  gluPerspective(double fovy, double aspect, double near, double far)
 		{
 			// fovy is in degrees; halving it and converting gives fovy*pi/360. For 90 degrees and
 			// near 1, top = 1.
-			double top = near_Renamed * System.Math.Tan(fovy * System.Math.PI / 360.0);
+			double top = near * System.Math.Tan(fovy * System.Math.PI / 360.0);
 			double bottom = - top;
 			double left = bottom * aspect;
 			double right = top * aspect;
-			GL.glFrustum((float) left, (float) right, (float) bottom, (float) top, (float) near_Renamed, (float) far_Renamed);
+			GL.glFrustum((float) left, (float) right, (float) bottom, (float) top, (float) near, (float) far);
 		}
 		
 		public virtual bool gluProject(double objx, double objy, double objz, double[] model, double[] proj, int[] view, double[] x, double[] y, double[] z)

@@ -68,7 +68,7 @@ namespace selnovio.util
 			}
 			else
 			{
-				freq = (long) lp[0];
+				freq = lp[0];
 				
 				// Just try to get something to start. Who knows wether
 				// we'll actually end up using the hardware timer or not.
