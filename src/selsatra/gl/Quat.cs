@@ -19,8 +19,7 @@ namespace selsatra.gl
 		/// </summary>
 		public virtual float dot(Quat a)
 		{
-			float num = (float) ((((double) (this.x * a.x + this.y * a.y) + (double) this.z * (double) a.z + (double) this.w * (double) a.w) / ((double) this.mod() * (double) a.mod())));
-			return num;
+			return (float) ((((double) (this.x * a.x + this.y * a.y) + (double) this.z * (double) a.z + (double) this.w * (double) a.w) / ((double) this.mod() * (double) a.mod())));
 		}
 		public virtual void  set(Quat a)
 		{
@@ -46,7 +45,7 @@ namespace selsatra.gl
 		public override System.String ToString()
 		{
 			System.Text.StringBuilder stringBuilder = new System.Text.StringBuilder();
-			return stringBuilder.Append("quat (").Append((System.Object) (System.Single) this.x).Append(" ,").Append((System.Object) (System.Single) this.y).Append(" ,").Append((System.Object) (System.Single) this.z).Append(" / ").Append((System.Object) (System.Single) this.w).Append(")").ToString();
+			return stringBuilder.Append("quat (").Append(this.x).Append(" ,").Append(this.y).Append(" ,").Append(this.z).Append(" / ").Append(this.w).Append(")").ToString();
 		}
 		public Quat(float a,float b,float c,float m)
 		{
@@ -99,14 +98,14 @@ namespace selsatra.gl
 		/// </summary>
 		public virtual void  mulO(Quat a)
 		{
-			float num = this.w * a.w - this.x * a.x - this.y * a.y - this.z * a.z;
-			float num2 = this.w * a.x + this.x * a.w + this.y * a.z - this.z * a.y;
-			float num3 = this.w * a.y + this.y * a.w + this.z * a.x - this.x * a.z;
-			float num4 = this.w * a.z + this.z * a.w + this.x * a.y - this.y * a.x;
-			this.w = num;
-			this.x = num2;
-			this.y = num3;
-			this.z = num4;
+			float w = this.w * a.w - this.x * a.x - this.y * a.y - this.z * a.z;
+			float x = this.w * a.x + this.x * a.w + this.y * a.z - this.z * a.y;
+			float y = this.w * a.y + this.y * a.w + this.z * a.x - this.x * a.z;
+			float z = this.w * a.z + this.z * a.w + this.x * a.y - this.y * a.x;
+			this.w = w;
+			this.x = x;
+			this.y = y;
+			this.z = z;
 		}
 		/// <summary>
 		/// Conjugate divided by the squared norm. A zero quaternion is only conjugated, which
@@ -178,36 +177,36 @@ namespace selsatra.gl
 		/// </summary>
 		public virtual void  slerp(Quat a,Quat b,float c,float m)
 		{
-			double num = a.dotUnit(b);
-			float num2;
-			if (num < (float)0)
+			double cos = a.dotUnit(b);
+			float sign;
+			if (cos < 0)
 			{
-				num = - num;
-				num2 = - (float)1;
+				cos = - cos;
+				sign = -1;
 			}
 			else
-				num2 = 1;
-			float num3;
-			float num4;
+				sign = 1;
+			float weightA;
+			float weightB;
 			// Nearly equal inputs make sin(angle) tend to 0, so a linear blend is used instead.
-			if ((double) (1 - num) < 1e-006)
+			if (1 - cos < 1e-006)
 			{
-				num3 = 1 - c;
-				num4 = c;
+				weightA = 1 - c;
+				weightB = c;
 			}
 			else
 			{
-				double num5 = System.Math.Acos(num);
-				double num6 = System.Math.Sin(num5);
-				double num7 = num5 + (double) m * 3.141592653589793;
-				num3 = (float) (System.Math.Sin(num5 - c * num7) / num6);
-				num4 = (float) (System.Math.Sin(c * num7) / num6);
+				double angle = System.Math.Acos(cos);
+				double sin = System.Math.Sin(angle);
+				double arc = angle + m * 3.141592653589793;
+				weightA = (float) (System.Math.Sin(angle - c * arc) / sin);
+				weightB = (float) (System.Math.Sin(c * arc) / sin);
 			}
-			num4 *= num2;
-			this.x = num3 * a.x + num4 * b.x;
-			this.y = num3 * a.y + num4 * b.y;
-			this.z = num3 * a.z + num4 * b.z;
-			this.w = num3 * a.w + num4 * b.w;
+			weightB *= sign;
+			this.x = weightA * a.x + weightB * b.x;
+			this.y = weightA * a.y + weightB * b.y;
+			this.z = weightA * a.z + weightB * b.z;
+			this.w = weightA * a.w + weightB * b.w;
 		}
 		public virtual void  unitO()
 		{
@@ -216,8 +215,7 @@ namespace selsatra.gl
 		}
 		public virtual float dotUnit(Quat a)
 		{
-			float num = this.x * a.x + this.y * a.y + this.z * a.z + this.w * a.w;
-			return num;
+			return this.x * a.x + this.y * a.y + this.z * a.z + this.w * a.w;
 		}
 		/// <summary>
 		/// Like slerp but without flipping b, so a dot below zero travels the long way round. The
@@ -225,26 +223,26 @@ namespace selsatra.gl
 		/// </summary>
 		public virtual void  slerpLong(Quat a,Quat b,float c,float m)
 		{
-			double num = a.dotUnit(b);
-			float num2;
-			float num3;
-			if ((double) (1 - System.Math.Abs(num)) < 1e-006)
+			double cos = a.dotUnit(b);
+			float weightA;
+			float weightB;
+			if (1 - System.Math.Abs(cos) < 1e-006)
 			{
-				num2 = 1 - c;
-				num3 = c;
+				weightA = 1 - c;
+				weightB = c;
 			}
 			else
 			{
-				double num4 = System.Math.Acos(num);
-				double num5 = System.Math.Sin(num4);
-				double num6 = num4 + (double) m * 3.141592653589793;
-				num2 = (float) (System.Math.Sin(num4 - c * num6) / num5);
-				num3 = (float) (System.Math.Sin(c * num6) / num5);
+				double angle = System.Math.Acos(cos);
+				double sin = System.Math.Sin(angle);
+				double arc = angle + m * 3.141592653589793;
+				weightA = (float) (System.Math.Sin(angle - c * arc) / sin);
+				weightB = (float) (System.Math.Sin(c * arc) / sin);
 			}
-			this.x = num2 * a.x + num3 * b.x;
-			this.y = num2 * a.y + num3 * b.y;
-			this.z = num2 * a.z + num3 * b.z;
-			this.w = num2 * a.w + num3 * b.w;
+			this.x = weightA * a.x + weightB * b.x;
+			this.y = weightA * a.y + weightB * b.y;
+			this.z = weightA * a.z + weightB * b.z;
+			this.w = weightA * a.w + weightB * b.w;
 		}
 		/// <summary>
 		/// Rotation matrix to quaternion. With a positive trace w is derived from it. Otherwise the
@@ -352,33 +350,33 @@ namespace selsatra.gl
 		/// </summary>
 		public virtual void  toMatrix(Matrix33f a)
 		{
-			float num = this.x * this.x + this.y * this.y + this.z * this.z + this.w * this.w;
-			float num2;
-			if (num == (float)0)
-				num2 = (float)1;
+			float norm = this.x * this.x + this.y * this.y + this.z * this.z + this.w * this.w;
+			float s;
+			if (norm == 0)
+				s = 1;
 			else
-				num2 = 2 / num;
-			float num3 = this.x * num2;
-			float num4 = this.y * num2;
-			float num5 = this.z * num2;
-			float num6 = this.w * num3;
-			float num7 = this.w * num4;
-			float num8 = this.w * num5;
-			float num9 = this.x * num3;
-			float num10 = this.x * num4;
-			float num11 = this.x * num5;
-			float num12 = this.y * num4;
-			float num13 = this.y * num5;
-			float num14 = this.z * num5;
-			a.m11 = 1 - (num12 + num14);
-			a.m12 = num10 - num8;
-			a.m13 = num11 + num7;
-			a.m21 = num10 + num8;
-			a.m22 = 1 - (num9 + num14);
-			a.m23 = num13 - num6;
-			a.m31 = num11 - num7;
-			a.m32 = num13 + num6;
-			a.m33 = 1 - (num9 + num12);
+				s = 2 / norm;
+			float xs = this.x * s;
+			float ys = this.y * s;
+			float zs = this.z * s;
+			float wx = this.w * xs;
+			float wy = this.w * ys;
+			float wz = this.w * zs;
+			float xx = this.x * xs;
+			float xy = this.x * ys;
+			float xz = this.x * zs;
+			float yy = this.y * ys;
+			float yz = this.y * zs;
+			float zz = this.z * zs;
+			a.m11 = 1 - (yy + zz);
+			a.m12 = xy - wz;
+			a.m13 = xz + wy;
+			a.m21 = xy + wz;
+			a.m22 = 1 - (xx + zz);
+			a.m23 = yz - wx;
+			a.m31 = xz - wy;
+			a.m32 = yz + wx;
+			a.m33 = 1 - (xx + yy);
 		}
 		/// <summary>
 		/// Exp of a pure quaternion: with angle |v|, w becomes cos(angle) and v becomes v *
@@ -426,33 +424,33 @@ namespace selsatra.gl
 		/// </summary>
 		public virtual void  toInverseMatrix(Matrix33f a)
 		{
-			float num = this.x * this.x + this.y * this.y + this.z * this.z + this.w * this.w;
-			float num2;
-			if (num == (float)0)
-				num2 = (float)1;
+			float norm = this.x * this.x + this.y * this.y + this.z * this.z + this.w * this.w;
+			float s;
+			if (norm == 0)
+				s = 1;
 			else
-				num2 = 2 / num;
-			float num3 = this.x * num2;
-			float num4 = this.y * num2;
-			float num5 = this.z * num2;
-			float num6 = this.w * num3;
-			float num7 = this.w * num4;
-			float num8 = this.w * num5;
-			float num9 = this.x * num3;
-			float num10 = this.x * num4;
-			float num11 = this.x * num5;
-			float num12 = this.y * num4;
-			float num13 = this.y * num5;
-			float num14 = this.z * num5;
-			a.m11 = 1 - (num12 + num14);
-			a.m12 = num10 + num8;
-			a.m13 = num11 - num7;
-			a.m21 = num10 - num8;
-			a.m22 = 1 - (num9 + num14);
-			a.m23 = num13 + num6;
-			a.m31 = num11 + num7;
-			a.m32 = num13 - num6;
-			a.m33 = 1 - (num9 + num12);
+				s = 2 / norm;
+			float xs = this.x * s;
+			float ys = this.y * s;
+			float zs = this.z * s;
+			float wx = this.w * xs;
+			float wy = this.w * ys;
+			float wz = this.w * zs;
+			float xx = this.x * xs;
+			float xy = this.x * ys;
+			float xz = this.x * zs;
+			float yy = this.y * ys;
+			float yz = this.y * zs;
+			float zz = this.z * zs;
+			a.m11 = 1 - (yy + zz);
+			a.m12 = xy + wz;
+			a.m13 = xz - wy;
+			a.m21 = xy - wz;
+			a.m22 = 1 - (xx + zz);
+			a.m23 = yz + wx;
+			a.m31 = xz + wy;
+			a.m32 = yz - wx;
+			a.m33 = 1 - (xx + yy);
 		}
 	}
 }
